@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class PostfightTrigger : MonoBehaviour {
+	void OnEnable()
+	{
+		GameManager.Instance.ShowPostfightMenu();
+	}
+}

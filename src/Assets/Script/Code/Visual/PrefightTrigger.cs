@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class PrefightTrigger : MonoBehaviour {
+
+	void OnEnable()
+	{
+		GameManager.Instance.ShowPreFightMenu();
+
+	}
+}

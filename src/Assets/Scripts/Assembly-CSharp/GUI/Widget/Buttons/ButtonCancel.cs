@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ButtonCancel : MonoBehaviour
+{
+	public GameObject mWindow;
+
+	private void OnClick()
+	{
+		mWindow.SetActive(false);
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class TutorialSubLoader : MonoBehaviour 
+{
+	public SequentialEventManager sem;
+	public BoxColliderAdmin skillsBoxColliderAdmin7Slot2;
+	public BoxColliderAdmin smallSkillsBoxColliderAdmin7Slot2;
+	public BoxColliderAdmin skills3x2BoxColliderAdmin7Slot2;
+	public BoxColliderAdmin skills16x10BoxColliderAdmin7Slot2;
+	public BoxColliderAdmin skillsBoxColliderAdmin3Skills;
+	public BoxColliderAdmin smallSkillsBoxColliderAdmin3Skills;
+	public BoxColliderAdmin skills3x2BoxColliderAdmin3Skills;
+	public BoxColliderAdmin skills16x10BoxColliderAdmin3Skills;
+	public BoxColliderAdmin skillsBoxColliderAdmin15FreeSkills;
+	public BoxColliderAdmin smallSkillsBoxColliderAdmin15FreeSkills;
+	public BoxColliderAdmin skills3x2BoxColliderAdmin15FreeSkills;
+	public BoxColliderAdmin skills16x10BoxColliderAdmin15FreeSkills;
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class KillBlackscreen : MonoBehaviour {
+	[SerializeField] private GameObject blackScreen;
+		
+	void OnEnable(){
+		blackScreen.SetActive(false);
+		GameManager.Instance.MainMusicPlay();
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class PrefightProgress : MonoBehaviour {
+	
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ImageByValue : MonoBehaviour {
+
+	public int condition;
+	public Texture bild;
+}

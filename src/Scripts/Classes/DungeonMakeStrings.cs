@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class DungeonMakeStrings : MonoBehaviour {
+	
+	public void TurnEncountersToStrings() {
+
+	}
+}
