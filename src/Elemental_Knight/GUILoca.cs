@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using UnityEngine;
 using System.Text;
-using HW;
 
 public class GUILoca : LocaHandler
 {

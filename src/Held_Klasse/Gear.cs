@@ -19,19 +19,19 @@ public class Gear : Item
 	public int GetQuality()
 	{
 		int num = 0;
-		if (this.mAttrib1 != GuiList.Attrib.Keiner)
+		if (this.mAttrib1 != GuiList.Attrib.none)
 		{
 			num++;
 		}
-		if (this.mAttrib2 != GuiList.Attrib.Keiner)
+		if (this.mAttrib2 != GuiList.Attrib.none)
 		{
 			num++;
 		}
-		if (this.mAttrib3 != GuiList.Attrib.Keiner)
+		if (this.mAttrib3 != GuiList.Attrib.none)
 		{
 			num++;
 		}
-		if (this.mAttrib4 != GuiList.Attrib.Keiner)
+		if (this.mAttrib4 != GuiList.Attrib.none)
 		{
 			num++;
 		}
@@ -159,19 +159,19 @@ public class Gear : Item
 	private int PreNumber()
 	{
 		int num = 0;
-		if (this.mAttrib1 != GuiList.Attrib.Keiner)
+		if (this.mAttrib1 != GuiList.Attrib.none)
 		{
 			num++;
 		}
-		if (this.mAttrib2 != GuiList.Attrib.Keiner)
+		if (this.mAttrib2 != GuiList.Attrib.none)
 		{
 			num++;
 		}
-		if (this.mAttrib3 != GuiList.Attrib.Keiner)
+		if (this.mAttrib3 != GuiList.Attrib.none)
 		{
 			num++;
 		}
-		if (this.mAttrib4 != GuiList.Attrib.Keiner)
+		if (this.mAttrib4 != GuiList.Attrib.none)
 		{
 			num++;
 		}

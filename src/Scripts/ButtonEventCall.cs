@@ -196,7 +196,7 @@ public class ButtonEventCall : MonoBehaviour
                     }
                     Destroy(mSource.GetComponent<LootManager>().mShowcase.Item.gameObject);
 
-                    if (GameManager.Instance.PostfightMenu.GetComponent<UIPostfightState>().state == UIPostfightState.PostfightState.HERO)
+                    if (GameManager.Instance.PostfightMenu.GetComponent<UIPostfightState>().state == UIPostfightState.PostFightState.AfterBattle)
                     {
                         GameManager.Instance.EndEncounter(true);
                     }
@@ -233,7 +233,7 @@ public class ButtonEventCall : MonoBehaviour
                             mSource.GetComponent<LootManager>().mShowcase.Item.pending = false;
                         }
 
-                        if (GameManager.Instance.PostFightState.state == UIPostfightState.PostfightState.HERO)
+                        if (GameManager.Instance.PostFightState.state == UIPostfightState.PostFightState.AfterBattle)
                         {
                             GameManager.Instance.EndEncounter(true);
                         }
@@ -263,7 +263,7 @@ public class ButtonEventCall : MonoBehaviour
                 GuiSoundManager.Instance.PlaySound(GuiList.GUISound.click);
 
                 Destroy(mSource.GetComponent<LootManager>().mShowcase.Item.gameObject);
-                if (GameManager.Instance.PostFightState.state == UIPostfightState.PostfightState.HERO)
+                if (GameManager.Instance.PostFightState.state == UIPostfightState.PostFightState.AfterBattle)
                 {
                     GameManager.Instance.EndEncounter(true);
                 }
@@ -844,7 +844,7 @@ public class ButtonEventCall : MonoBehaviour
     private void CheckForSpecialEncounter()
     {
         GameManager gm = GameManager.Instance;
-        if (gm.NewDungeon.AreaProgress != 0 && gm.PostFightState.state == UIPostfightState.PostfightState.HERO && gm.NewDungeon.AreaProgress != 10)
+        if (gm.NewDungeon.AreaProgress != 0 && gm.PostFightState.state == UIPostfightState.PostFightState.AfterBattle && gm.NewDungeon.AreaProgress != 10)
         {
             int pick100 = UnityEngine.Random.Range(1, 101);
 

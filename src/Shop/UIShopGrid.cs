@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using InteraktionJSON;
 
 /// <summary>
 /// Lays out child clipped scroll items in a grid

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Game;
 
 public class UIButtonEquip : MonoBehaviour
 {

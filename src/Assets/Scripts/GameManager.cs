@@ -1499,7 +1499,7 @@ public class GameManager : MonoBehaviour {
 	
 	public void FillEncounterName(string pName) {
 		pName = guiLoca.Loca ("Stufe") + " " + pName;
-		if (encounter.encounterType == Encounter.EncounterType.Combat) {
+		if (encounter.encounterType == Encounter.EncounterType.combat) {
 			if (encounter.fighterTwo.IsThisBoss()) { pName += " (Boss)"; }
 			if (encounter.fighterTwo.GetComponent<Monster>().elite) { pName += " (Elite)";}
 			prefightMenu.transform.Find("Camera/Anchor/Prefight/Monster/MonsterName").GetComponent<UILabel>().text = pName;

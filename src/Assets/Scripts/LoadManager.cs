@@ -1173,7 +1173,7 @@ public class LoadManager : MonoBehaviour
 		activates = new GameObject[2];
 		deactivates = new GameObject[2];
 		activates[0] = tutLoader.Inventory.DBack;
-		activates[1] = tutLoader.Inventory.SlotHelmetOlli;
+		activates[1] = tutLoader.Inventory.SlotHelmetWelralor;
 		deactivates[0] = dialogs.ButtonContinueDialog.gameObject;
 		deactivates[1] = dialogs.DialogTeach;
 		tutLoader.FindEvent(preName + "/4SpiderPrefight/5HelmSlot").FillActivateArray(activates, deactivates, tutLoader.Inventory.SlotHelmet);
@@ -1183,9 +1183,9 @@ public class LoadManager : MonoBehaviour
 		deactivates = new GameObject[1];
 		activates[0] = dialogs.DialogTeach;
 		activates[1] = dialogs.ButtonContinueDialog.gameObject;
-		activates[2] = tutLoader.Inventory.ButtonDebugOlli;
-		activates[3] = tutLoader.Inventory.ButtonLeftOlli;
-		deactivates[0] = tutLoader.Inventory.SlotHelmetOlli;
+		activates[2] = tutLoader.Inventory.ButtonDebugWelralor;
+		activates[3] = tutLoader.Inventory.ButtonLeftWelralor;
+		deactivates[0] = tutLoader.Inventory.SlotHelmetWelralor;
 		tutLoader.FindEvent(preName + "/4SpiderPrefight/6Teach").FillActivateArray(activates, deactivates, dialogs.ButtonContinueDialog);
 		
 		//7FreeInventory
@@ -1196,7 +1196,7 @@ public class LoadManager : MonoBehaviour
 		activates[2] = tutLoader.Inventory.ButtonLeft.gameObject;
 		deactivates[0] = tutLoader.Inventory.DBack;
 		deactivates[1] = tutLoader.Inventory.DLeft;
-		deactivates[2] = tutLoader.Inventory.ButtonLeftOlli;
+		deactivates[2] = tutLoader.Inventory.ButtonLeftWelralor;
 		deactivates[3] = dialogs.DialogTeach;
 		deactivates[4] = dialogs.ButtonContinueDialog.gameObject;
 		tutLoader.FindEvent(preName + "/4SpiderPrefight/7FreeInventory").FillActivateArray(activates, deactivates, tutLoader.Inventory.ButtonDebug);
@@ -1215,7 +1215,7 @@ public class LoadManager : MonoBehaviour
 		activates[0] = dialogs.DialogTeach;
 		activates[1] = dialogs.ButtonContinueDialog.gameObject;
 		activates[2] = tempPrefight.gameObject;
-		deactivates[0] = tutLoader.Inventory.ButtonDebugOlli;
+		deactivates[0] = tutLoader.Inventory.ButtonDebugWelralor;
 		deactivates[1] = tutLoader.Inventory.gameObject;
 		tutLoader.FindEvent(preName + "1Teach").FillActivateArray(activates, deactivates, dialogs.ButtonContinueDialog);
 		

@@ -66,7 +66,7 @@ public class SpokenText : MonoBehaviour
             this.checker.SetText(this);
         }
 
-        if (this.textNode == DialogList.TextNode.CUSTOM)
+        if (this.textNode == DialogList.TextNode.none)
         {
             this.origText = this.text;
         }
@@ -174,7 +174,7 @@ public class SpokenText : MonoBehaviour
 
     public void Reset()
     {
-        if (this.textNode == DialogList.TextNode.CUSTOM)
+        if (this.textNode == DialogList.TextNode.none)
         {
             this.origText = this.text;
         }

@@ -37,7 +37,7 @@ public class StartGame : MonoBehaviour {
 			}
 			}
 		}
-		sprite.name = "DSA_" + version;
+		sprite.spriteName = "DSA_" + version;
 	}
 	
 	

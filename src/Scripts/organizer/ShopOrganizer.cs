@@ -371,7 +371,7 @@ public class ShopOrganizer : MonoBehaviour
             if (mGameManager.Player.Gold >= gs.StandardSkillGold())
             {
                 lReturn = true;
-                mGameManager.Player.IncreaseGold((int)(-gs.StandardSkillGold()));
+                mGameManager.Player.IncreaseGold((int)(-gs.StandardSkillGold()), false);
                 pSkill.transform.parent = mGameManager.Player.mSkills.transform;
                 pSkill.SkillsOwner = mGameManager.Player;
                 PlayerPrefs.SetInt("Profile"+GameManager.Profile+"TimesSkillBought",PlayerPrefs.GetInt("Profile"+GameManager.Profile+"TimesSkillBought")+1);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using InteraktionJSON;
 
 public class UIShowLevel : MonoBehaviour {
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using InteraktionJSON;
 
 /// <summary>
 /// Center scroll view on child UI item.

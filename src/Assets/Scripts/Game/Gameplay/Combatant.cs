@@ -831,17 +831,17 @@ public class Combatant : MonoBehaviour
 	}
 
 	void DoSpecialSkillFX (SkillMin pSkill) {
-		if (pSkill.mSkillType[0] == SkillList.SkillType.ranged && pSkill.mFXType == SkillList.FXType.single && pSkill.mProjectile != null) {
+		if (pSkill.mSkillType[0] == SkillList.SkillType.ranged && pSkill.mFXType == SkillList.FXType.attack && pSkill.mProjectile != null) {
 			StartCoroutine (pSkill.FireProjectile(pSkill.mFXDelay));
 		}
 		else if ((pSkill.mFXType == SkillList.FXType.charge)&&(pSkill.mParticle != null || pSkill.mFX != null)) {
 			pSkill.DoChargeParticle (transform.position);
 			if (pSkill.mProjectile != null) StartCoroutine (pSkill.FireProjectile(pSkill.mFXDelay));
 		}
-		else if ((pSkill.mSkillType[0] == SkillList.SkillType.melee)&&(pSkill.mFXType == SkillList.FXType.single)&&(pSkill.mParticle != null || pSkill.mFX != null)) {
+		else if ((pSkill.mSkillType[0] == SkillList.SkillType.melee)&&(pSkill.mFXType == SkillList.FXType.attack)&&(pSkill.mParticle != null || pSkill.mFX != null)) {
 			pSkill.DoMeleeParticle (eHead);
 		}
-		else if ((pSkill.mSkillType[0] == SkillList.SkillType.magic)&&(pSkill.mFXType == SkillList.FXType.single)&&(pSkill.mParticle != null || pSkill.mFX != null)) {
+		else if ((pSkill.mSkillType[0] == SkillList.SkillType.magic)&&(pSkill.mFXType == SkillList.FXType.attack)&&(pSkill.mParticle != null || pSkill.mFX != null)) {
 			StartCoroutine (pSkill.DoMagicAttackParticle (pSkill.mFXDelay, opponent));
 			if (pSkill.mProjectile != null) StartCoroutine (pSkill.FireProjectile(pSkill.mFXDelay));
 		}

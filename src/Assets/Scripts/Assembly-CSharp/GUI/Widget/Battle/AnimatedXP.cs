@@ -19,7 +19,7 @@ public class AnimatedXP : MonoBehaviour
 	private void OnEnable()
 	{
 		xplabel.text = "+ " + GameManager.Instance.Player.lastXpInc;
-		if (mPostFight.state == UIPostfightState.State.PostBattle)
+		if (mPostFight.state == UIPostfightState.PostFightState.AfterBattle)
 		{
 			oldXp = PlayerPrefs.GetInt("Profile" + GameManager.Profile + "PlayerOldXp");
 			targetXp = PlayerPrefs.GetInt("Profile" + GameManager.Profile + "PlayerExperience");
@@ -35,7 +35,7 @@ public class AnimatedXP : MonoBehaviour
 
 	private void Update()
 	{
-		if (mPostFight.state == UIPostfightState.State.PostBattle)
+		if (mPostFight.state == UIPostfightState.PostFightState.AfterBattle)
 		{
 			float num = (float)xpDiff / 40f;
 			if (shownXp < (float)targetXp)

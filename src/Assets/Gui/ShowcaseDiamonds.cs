@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ShowcaseDiamonds : MonoBehaviour
+{
+	public int mQuality;
+	public int mAmountOfDiamonds;
+}
