@@ -21,8 +21,14 @@ public class StartTests : GameTest
 		Assert.Equal(text, start.label.text);
 		Assert.Equal(sprite, start.sprite.spriteName);
 
-		Engine.RunFrames(2);
+		Engine.Frame();
 		Assert.Equal("PreLoad1", Application.loadedLevelName);
-		Assert.NotNull(LoadManager.Instance);
+		Assert.Same(Object.FindObjectOfType<LoadManager>(), LoadManager.Instance);
+		Assert.Empty(errors);
+		Engine.Frame();
+		Assert.Contains("The Object you want to instantiate is null.", Assert.Single(errors));
+		Assert.Contains("LoadManager.SetupGame", errors[0]);
+		Engine.RunFrames(10);
+		Assert.Single(errors);
 	}
 }
