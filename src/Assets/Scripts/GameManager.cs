@@ -743,7 +743,7 @@ public class GameManager : MonoBehaviour {
 		PlayerPrefs.DeleteKey ("Profile" + profile + "PlayerLowHpOnce");
 		PlayerPrefs.DeleteKey ("Profile" + profile + "PlayerDiedOnce");
 		PlayerPrefs.DeleteKey ("Profile" + profile + "PlayerMetMerchantOnce");
-		PlayerPrefs.DeleteKey ("Profile" + profile + "PlayerMetFountainOnce");
+		PlayerPrefs.DeleteKey ("Profile" + profile + "PlayerMetFontainOnce");
 		PlayerPrefs.DeleteKey ("Profile" + profile + "PlayerMetTreasureOnce");
 		PlayerPrefs.DeleteKey ("Profile" + profile + "PlayerCaveActive");
 		PlayerPrefs.DeleteKey ("Profile" + profile + "PlayerCatacombsActive");
