@@ -55,6 +55,7 @@ public class SkillOrganize : MonoBehaviour {
 				lSkills = mPlayer.ShowSkillInventory();
 			}
 			AddSkillShowcases(lSkills);
+			if(mPEnd != null) AddEnd();
 			
 			// this seems to be the correct place to add an Skillmarker...
 			UISkillShouter skillShouter = GetComponent<UISkillShouter>();
@@ -92,6 +93,7 @@ public class SkillOrganize : MonoBehaviour {
 				lSkills = mPlayer.ShowSkillInventory();
 			}
 			AddSkillShowcases(lSkills);
+			if(mPEnd != null) AddEnd();
 			
             // this seems to be the correct place to add an Skillmarker...
 			UISkillShouter skillShouter = GetComponent<UISkillShouter>();
@@ -133,6 +135,7 @@ public class SkillOrganize : MonoBehaviour {
 				lSkills = mPlayer.ShowSkillInventory();
 			}
 			AddSkillShowcases(lSkills);
+			if(mPEnd != null) AddEnd();
 			
             // this seems to be the correct place to add an Skillmarker...
 			UISkillShouter skillShouter = GetComponent<UISkillShouter>();

@@ -7,6 +7,7 @@ public class UISkillShouter : MonoBehaviour {
 	
 	// der Skillbaum, seine Knoten tragen SkillName
 	public GameObject mSkillTree;
+	public GuiSkillTooltip mTooltip;
 	
 	void Start () {
 		GetComponent<UICenterOnChild>().onFinished = ScreamOut;
@@ -16,6 +17,11 @@ public class UISkillShouter : MonoBehaviour {
 	private void ScreamOut() {
 		foreach (UIButtonEquip button in mButtons){
 			button.ChooseFunction();
+		}
+		// Name und Beschreibung des zentrierten Skills
+		GameObject lCentered = GetComponent<UICenterOnChild>().centeredObject;
+		if (lCentered != null && lCentered.GetComponent<ShowcaseSkill>() != null){
+			mTooltip.SetSkill(lCentered.GetComponent<ShowcaseSkill>().MSkill);
 		}
 	}
 	

@@ -73,7 +73,7 @@ public class UISkillManagerPreF : MonoBehaviour
         else
         {
             pSprite.enabled = true;
-            pSprite.spriteName = pSkill.mSkillName;
+            pSprite.spriteName = pSkill.mAnimation;
         }
     }
 }
