@@ -175,7 +175,7 @@ public class InvOrganizer : MonoBehaviour {
 		NGUITools.FindInParents<UIGrid>(gameObject).Reposition();
 		
 		//find the shvocase you should center on by finning its position first
-		InvShowcase[] invs = GetComponentsInChildren<InvShowcase>();
+		Showcase[] invs = GetComponentsInChildren<Showcase>();
 		float best = 10000000000000;
 		int bestid = 0;
 		
