@@ -1043,7 +1043,7 @@ public class GameManager : MonoBehaviour {
 	}
 
 	public void ShowSkillMenu() {
-		DevGuiScale.Instance.DetermineAspectRatio();
+		StartCoroutine(DevGuiScale.Instance.DetermineAspectRatio());
 		Debug.Log("ShowSkillsMenu() called with Aspect Ratio value " + PlayerPrefs.GetFloat("AspectRatio").ToString());
 		BlankGUI();
 		if(PlayerPrefs.GetFloat("AspectRatio") == 0.75f){
@@ -1086,7 +1086,7 @@ public class GameManager : MonoBehaviour {
 	
 	public void ShowInventoryMenu() {
 		BlankGUI();
-		DevGuiScale.Instance.DetermineAspectRatio();
+		StartCoroutine(DevGuiScale.Instance.DetermineAspectRatio());
 		if(PlayerPrefs.GetFloat("AspectRatio") == 0.75f){
 			activeMenu = Instantiate(smallInventoryMenu) as UIRoot;
 		} else if(PlayerPrefs.GetFloat("AspectRatio") >= 0.97f){

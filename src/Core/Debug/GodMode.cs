@@ -34,7 +34,7 @@ public class GodMode : MonoBehaviour
 	{
 		if(player.adventurePoints < 1000)
 		{
-			player.actionPoints = 1000;
+			player.adventurePoints = 1000;
 		}
 	}
 
