@@ -1667,12 +1667,6 @@ public class GameManager : MonoBehaviour {
 				achievements.IncrWins();
 			}
 			
-			if (this.encounter.gameObject.name == "Moskito" || this.encounter.gameObject.name == "Rasender Moskito") {
-				if (!TutorialIsActive()) {
-					achievements.IncrMoskito();
-				}
-			}
-			
 			switch (this.encounter.gameObject.name) {
 				case "Moskito":
 					if (!TutorialIsActive()) {

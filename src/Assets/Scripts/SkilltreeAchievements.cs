@@ -127,7 +127,7 @@ public class SkilltreeAchievements : MonoBehaviour {
 			dungeon1Win = value;
 			if(dungeon1Win)
 			{
-				PlayerPrefs.SetInt("Profile" + GameManager.Profile + "Dungeon1_Complete",1);
+				PlayerPrefs.SetInt("Profile" + GameManager.Profile + "Dungeon1Win",1);
 			}
 		}
 	}
@@ -143,7 +143,7 @@ public class SkilltreeAchievements : MonoBehaviour {
 			dungeon2Win = value;
 			if(dungeon2Win)
 			{
-				PlayerPrefs.SetInt("Profile" + GameManager.Profile + "Dungeon2_Complete",1);
+				PlayerPrefs.SetInt("Profile" + GameManager.Profile + "Dungeon2Win",1);
 			}
 		}
 	}
@@ -159,7 +159,7 @@ public class SkilltreeAchievements : MonoBehaviour {
 			dungeon3Win = value;
 			if(dungeon3Win)
 			{
-				PlayerPrefs.SetInt("Profile" + GameManager.Profile + "Dungeon3_Complete",1);
+				PlayerPrefs.SetInt("Profile" + GameManager.Profile + "Dungeon3Win",1);
 			}
 		}
 	}

@@ -554,6 +554,7 @@ public class Player : Combatant
 				}
 				if(i.pending)
 				{
+					i.transform.parent = null;
 					Destroy(i.gameObject);
 				}
 			}
