@@ -452,11 +452,11 @@ public class ButtonEventCall : MonoBehaviour
                                         if (citem.GetComponent<Consumable>() != null)
                                         {
                                             citem = (Instantiate(citem) as Item);
-                                            player.PutInInventory(citem, false);
-                                            float staticX = obj2.transform.localPosition.x;
-                                            mSource.GetComponent<ShopOrganizer>().RemoveItem(citem);
-                                            mSource.GetComponent<ShopOrganizer>().ReOrganize(staticX);
                                         }
+                                        player.PutInInventory(citem, false);
+                                        float staticX = obj2.transform.localPosition.x;
+                                        mSource.GetComponent<ShopOrganizer>().RemoveItem(citem);
+                                        mSource.GetComponent<ShopOrganizer>().ReOrganize(staticX);
                                         GuiSoundManager.Instance.PlaySound(GuiList.GUISound.buy);
                                     }
                                     else

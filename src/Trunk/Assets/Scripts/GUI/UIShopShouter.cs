@@ -421,7 +421,7 @@ public class UIShopShouter : MonoBehaviour
         GameObject lCentered = null;
 
         if (mCenterOnChild != null && mCenterOnChild.centeredObject != null
-            && mCenterOnChild.centeredObject.GetComponent<ShopShowcase>() != null)
+            && mCenterOnChild.centeredObject.GetComponent<ShowcaseSkill>() != null)
         {
             lCentered = mCenterOnChild.centeredObject;
         }
