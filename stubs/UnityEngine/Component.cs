@@ -31,6 +31,18 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName, SendMessageOptions options) { m_GameObject.SendMessage(methodName, null, options); }
 		public void BroadcastMessage(string methodName, SendMessageOptions options) { m_GameObject.BroadcastMessage(methodName, null, options); }
+
+		// Unity also makes a script that has no parameterless constructor (SkillBuff): its own constructors are skipped.
+		internal static Component Create(System.Type type)
+		{
+			System.Reflection.BindingFlags all = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+			System.Type t = type;
+			while (t.GetConstructor(all, null, System.Type.EmptyTypes, null) == null) t = t.BaseType;
+			if (t == type) return (Component)System.Activator.CreateInstance(type, true);
+			Component c = (Component)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+			t.GetConstructor(all, null, System.Type.EmptyTypes, null).Invoke(c, null);
+			return c;
+		}
 	}
 
 	public class Behaviour : Component

@@ -59,6 +59,9 @@ namespace UnityEngine
 			foreach (Coroutine c in s_Coroutines.ToArray())
 				if (!c.m_Done && c.Ready) c.Step();
 			Each("LateUpdate");
+			GUILayout.s_Button = 0;
+			Each("OnGUI");
+			GUILayout.click = -1;
 			EndOfFrame();
 		}
 
@@ -97,6 +100,7 @@ namespace UnityEngine
 			Time.time = 0f;
 			Time.deltaTime = step;
 			QuitRequested = false;
+			Input.held.Clear();
 			s_PendingLevel = -1;
 			s_PendingOp = null;
 			s_Deferring = false;

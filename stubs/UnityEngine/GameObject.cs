@@ -44,7 +44,7 @@ namespace UnityEngine
 
 		public Component AddComponent(Type componentType)
 		{
-			Component c = (Component)Activator.CreateInstance(componentType, true);
+			Component c = Component.Create(componentType);
 			c.m_GameObject = this;
 			m_Components.Add(c);
 			Behaviour b = c as Behaviour;

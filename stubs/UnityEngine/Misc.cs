@@ -43,8 +43,9 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		// The player has no keyboard: no key is ever held or pressed.
-		public static bool GetKey(KeyCode key) { return false; }
+		// The player has no keyboard: only the keys a test holds down.
+		public static readonly System.Collections.Generic.HashSet<KeyCode> held = new System.Collections.Generic.HashSet<KeyCode>();
+		public static bool GetKey(KeyCode key) { return held.Contains(key); }
 		public static bool GetKeyDown(KeyCode key) { return false; }
 	}
 
@@ -73,10 +74,13 @@ namespace UnityEngine
 		public static implicit operator GUIStyle(string str) { return new GUIStyle { name = str }; }
 	}
 
-	// OnGUI is never called by this player (no IMGUI): nothing is drawn and no button is ever clicked.
+	// OnGUI is called once a frame after LateUpdate; nothing is drawn, a button is clicked only by a test.
 	public static class GUILayout
 	{
 		static int s_Depth;
+		// A test's click for the next OnGUI pass: the index of the button in the order of that pass's Button calls.
+		public static int click = -1;
+		internal static int s_Button;
 
 		static void Begin() { s_Depth++; }
 		static void End()
@@ -92,6 +96,6 @@ namespace UnityEngine
 		public static void BeginHorizontal(GUIStyle style, params GUILayoutOption[] options) { Begin(); }
 		public static void EndHorizontal() { End(); }
 		public static void Label(string text, params GUILayoutOption[] options) { }
-		public static bool Button(string text, params GUILayoutOption[] options) { return false; }
+		public static bool Button(string text, params GUILayoutOption[] options) { return s_Button++ == click; }
 	}
 }

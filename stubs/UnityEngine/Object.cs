@@ -85,6 +85,14 @@ namespace UnityEngine
 			return null;
 		}
 
+		public static T[] FindObjectsOfType<T>() where T : Component
+		{
+			List<T> list = new List<T>();
+			foreach (GameObject go in Engine.s_Objects)
+				if (!go.m_Destroyed && go.activeInHierarchy) list.AddRange(go.GetComponents<T>());
+			return list.ToArray();
+		}
+
 		static GameObject SourceGameObject(Object o)
 		{
 			Component c = o as Component;
@@ -125,7 +133,7 @@ namespace UnityEngine
 			foreach (Component c in src.m_Components)
 			{
 				if (c is Transform) continue;
-				Component n = (Component)Activator.CreateInstance(c.GetType(), true);
+				Component n = Component.Create(c.GetType());
 				n.m_GameObject = go;
 				go.m_Components.Add(n);
 				map[c] = n;

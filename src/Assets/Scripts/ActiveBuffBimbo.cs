@@ -358,7 +358,7 @@ public class ActiveBuffBimbo : MonoBehaviour
 	{
 		if (buffed == fighters[0])
 		{
-			for (int i = 0; i > fighterOneBuffs.Length; i++)
+			for (int i = 0; i < fighterOneBuffs.Length; i++)
 			{
 				if (fighterOneBuffs[i] != null)
 				{
@@ -380,7 +380,7 @@ public class ActiveBuffBimbo : MonoBehaviour
 				}
 			}
 
-			for (int i = 0; i > fighterOneBuffs.Length; i++)
+			for (int i = 0; i < fighterOneBuffs.Length; i++)
 			{
 				if (fighterOneBuffs[i] != null)
 				{
@@ -397,7 +397,7 @@ public class ActiveBuffBimbo : MonoBehaviour
 
 		if (buffed == fighters[1])
 		{
-            for (int i = 0; i > fighterTwoBuffs.Length; i++)
+            for (int i = 0; i < fighterTwoBuffs.Length; i++)
 			{
 				if (fighterTwoBuffs[i] != null)
 				{
@@ -419,7 +419,7 @@ public class ActiveBuffBimbo : MonoBehaviour
 				}
 			}
 
-			for (int i = 0; i > fighterTwoBuffs.Length; i++)
+			for (int i = 0; i < fighterTwoBuffs.Length; i++)
 			{
 				if (fighterTwoBuffs[i] != null)
 				{
