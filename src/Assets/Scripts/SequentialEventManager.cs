@@ -6,8 +6,10 @@ public class SequentialEventManager : MonoBehaviour
 
 	private int current;
 	private bool switchedOn;
+	private float stepTime;
 
-	public bool Finished { get { return current >= sEvent.Length; } }
+	// finished from the frame after the last step on, once DialogManager's FixedUpdate saw the chain switch off
+	public bool Finished { get { return current >= sEvent.Length && Time.time > stepTime; } }
 
 	private void OnEnable()
 	{
@@ -45,6 +47,7 @@ public class SequentialEventManager : MonoBehaviour
 		{
 			sEvent[current].Stop();
 			sEvent[current].gameObject.SetActive(false);
+			stepTime = Time.time;
 			current++;
 			if (current < sEvent.Length)
 			{

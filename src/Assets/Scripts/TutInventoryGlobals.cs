@@ -22,7 +22,7 @@ public class TutInventoryGlobals : MonoBehaviour {
 		{
 			globals.SetGlobal("TutSword","Unequipped");
 		}
-        if (player.equipment.IsEquipped(megaHelm))
+        if (player.equipment.IsEquipped(this.helm))
         {
             globals.SetGlobal("TutHelm", "Equipped");
         }
