@@ -181,6 +181,7 @@ namespace UnityEngine
 			s_Objects.RemoveAll(go => go.m_Destroyed);
 			Application.loadedLevel = index;
 			Application.loadedLevelName = s_Scenes[index].Key;
+			Debug.Log("Loading level " + index + " '" + Application.loadedLevelName + "'");
 			s_Deferring = true;
 			try { s_Scenes[index].Value(); }
 			finally { s_Deferring = false; }

@@ -30,6 +30,12 @@ public static class UnityPlayer
 		int frames = args.Length > 0 ? int.Parse(args[0]) : 500;
 		RegisterScenes();
 		Application.LoadLevel(0);
+		Engine.Frame();
+		// what the splash shows
+		foreach (UILabel label in Object.FindObjectsOfType<UILabel>())
+			Debug.Log("Label: " + label.text);
+		foreach (UISprite sprite in Object.FindObjectsOfType<UISprite>())
+			Debug.Log("Sprite: " + sprite.spriteName);
 		Engine.RunFrames(frames);
 		return 0;
 	}
