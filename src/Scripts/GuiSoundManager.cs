@@ -27,18 +27,12 @@ public class GuiSoundManager : MonoBehaviour
 		sound.Play();
 	}
 
-	// pEffect: the effect volume of the GUI sounds, else the music volume
+	// pEffect: the effect volume of the GUI sounds (the music slider sets its source itself)
 	public void SetVolume(float pVolume, bool pEffect)
 	{
 		if (pEffect)
 		{
 			effectVolume = pVolume;
-			PlayerPrefs.SetFloat("OptionEffectVolume", pVolume);
-		}
-		else
-		{
-			PlayerPrefs.SetFloat("OptionMusicVolume", pVolume);
-			GameManager.Instance.MainMenuMusic.volume = pVolume;
 		}
 	}
 }

@@ -9,22 +9,21 @@ public class LootManager : MonoBehaviour
 	{
 		GameManager gm = GameManager.Instance;
 		Combatant monster = gm.Encounter.fighterTwo;
-		bool special = monster.IsThisBoss() || monster.GetComponent<Monster>().elite || gm.PostFightState.state == UIPostfightState.PostFightState.AfterSpecial;
 		LootDetails details = gm.GetComponent<LootDetails>();
 
 		GameObject lObj = new GameObject();
 		Item loot;
 		int roll = Random.Range(0, 100);
-		if (roll < details.DiamondChance(special) + details.mGoldChance)
+		if (roll < details.mDiamondChance + details.mGoldChance)
 		{
 			loot = lObj.AddComponent<Item>();
 			loot.mItemType = GuiList.ItemType.none;
-			loot.mDiamond = roll < details.DiamondChance(special);
+			loot.mDiamond = roll < details.mDiamondChance;
 			loot.mDiamondValue = details.mDiamondsPerLoot;
 		}
 		else
 		{
-			loot = CreateGear(lObj, details.DetermineQuality(special));
+			loot = CreateGear(lObj, details.DetermineQuality());
 		}
 		loot.mItemLevel = monster.level;
 		lObj.transform.parent = mShowcase.transform;

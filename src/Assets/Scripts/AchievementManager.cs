@@ -54,11 +54,7 @@ public class AchievementManager : MonoBehaviour
 
 	public void GivePlayerAchievement(string pId)
 	{
-		progress[pId] = System.Math.Max(Progress(pId), achievements[GetAchievementNumber(pId)].maxValue);
-		if (!given.Contains(pId))
-		{
-			given.Add(pId);
-		}
+		given.Add(pId);
 	}
 
 	// pAbsolute -1: count up by pAdd; else the counter is at least pAbsolute (a streak, a number of skills)

@@ -10,10 +10,7 @@ public class UIAttributeMarkOnItem : MonoBehaviour {
     public GameObject mSchaden;
 
     public void Mark(GuiList.Attrib pAttrib, Gear pGear) {
-        GameObject mark = MarkOf(pAttrib);
-        if (mark != null) {
-            mark.SetActive(pGear != null && pGear.hasAttrib(pAttrib));
-        }
+        MarkOf(pAttrib).SetActive(pGear != null && pGear.hasAttrib(pAttrib));
     }
 
     public void UnmarkAll() {
