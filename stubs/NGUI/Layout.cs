@@ -5,14 +5,10 @@ using UnityEngine;
 
 public class UIGrid : MonoBehaviour
 {
-	public enum Arrangement { Horizontal, Vertical }
-	public enum Sorting { None, Alphabetic, Horizontal, Vertical, Custom }
+	public enum Sorting { None, Custom }
 
-	public Arrangement arrangement = Arrangement.Horizontal;
 	public Sorting sorting = Sorting.None;
-	public int maxPerLine = 0;
 	public float cellWidth = 200f;
-	public float cellHeight = 200f;
 	public Comparison<Transform> onCustomSort;
 	bool mReposition;
 
@@ -33,37 +29,22 @@ public class UIGrid : MonoBehaviour
 		List<Transform> list = new List<Transform>();
 		foreach (Transform t in transform)
 			if (NGUITools.GetActive(t.gameObject)) list.Add(t);
-		if (sorting == Sorting.Alphabetic) list.Sort(delegate(Transform a, Transform b) { return string.CompareOrdinal(a.name, b.name); });
-		else if (sorting == Sorting.Horizontal) list.Sort(delegate(Transform a, Transform b) { return a.localPosition.x.CompareTo(b.localPosition.x); });
-		else if (sorting == Sorting.Vertical) list.Sort(delegate(Transform a, Transform b) { return b.localPosition.y.CompareTo(a.localPosition.y); });
-		else if (sorting == Sorting.Custom && onCustomSort != null) list.Sort(onCustomSort);
+		if (sorting == Sorting.Custom && onCustomSort != null) list.Sort(onCustomSort);
 		return list;
 	}
 
-	// rows (Horizontal) or columns (Vertical) of maxPerLine cells, each cell cellWidth x cellHeight, going right and down
+	// one row going right, each cell cellWidth wide
 	public void Reposition()
 	{
 		mReposition = false;
 		int x = 0;
-		int y = 0;
 		foreach (Transform t in GetChildList())
-		{
-			float depth = t.localPosition.z;
-			t.localPosition = (arrangement == Arrangement.Horizontal) ?
-				new Vector3(cellWidth * x, -cellHeight * y, depth) :
-				new Vector3(cellWidth * y, -cellHeight * x, depth);
-			if (++x >= maxPerLine && maxPerLine > 0)
-			{
-				x = 0;
-				++y;
-			}
-		}
+			t.localPosition = new Vector3(cellWidth * x++, 0f, t.localPosition.z);
 	}
 }
 
 public class UICenterOnChild : MonoBehaviour
 {
-	public float springStrength = 8f;
 	public SpringPanel.OnFinished onFinished;
 	GameObject mCenteredObject;
 
@@ -125,6 +106,6 @@ public class UICenterOnChild : MonoBehaviour
 		if (sv.scale.x == 0f) offset.x = 0f;
 		if (sv.scale.y == 0f) offset.y = 0f;
 		offset.z = 0f;
-		SpringPanel.Begin(panel.gameObject, panel.cachedTransform.localPosition - offset, springStrength).onFinished = onFinished;
+		SpringPanel.Begin(panel.gameObject, panel.cachedTransform.localPosition - offset, 8f).onFinished = onFinished;
 	}
 }

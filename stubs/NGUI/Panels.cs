@@ -37,30 +37,8 @@ public class UIScrollView : MonoBehaviour
 	public OnDragNotification onDragFinished;
 	public OnDragNotification onStoppedMoving;
 	public OnScroll onScroll;
-	bool mMoving;
 
 	public UIPanel panel { get { return GetComponent<UIPanel>(); } }
-
-	internal void Scroll(float delta)
-	{
-		mMoving = true;
-		if (onScroll != null) onScroll(delta);
-	}
-
-	internal void DragEnd()
-	{
-		mMoving = true;
-		if (onDragFinished != null) onDragFinished();
-	}
-
-	void LateUpdate()
-	{
-		if (!mMoving) return;
-		SpringPanel sp = GetComponent<SpringPanel>();
-		if (sp != null && sp.enabled) return;
-		mMoving = false;
-		if (onStoppedMoving != null) onStoppedMoving();
-	}
 
 	public void UpdateScrollbars()
 	{
@@ -99,27 +77,14 @@ public class UIScrollView : MonoBehaviour
 
 public class UIDragScrollView : MonoBehaviour
 {
-	UIScrollView ScrollView { get { return NGUITools.FindInParents<UIScrollView>(gameObject); } }
-
-	void OnScroll(float delta)
-	{
-		UIScrollView sv = ScrollView;
-		if (sv != null && sv.enabled) sv.Scroll(delta);
-	}
-
-	void OnDragEnd()
-	{
-		UIScrollView sv = ScrollView;
-		if (sv != null && sv.enabled) sv.DragEnd();
-	}
 }
 
 public class SpringPanel : MonoBehaviour
 {
 	public delegate void OnFinished();
 
-	public Vector3 target = Vector3.zero;
-	public float strength = 10f;
+	public Vector3 target;
+	public float strength;
 	public OnFinished onFinished;
 
 	public static SpringPanel Begin(GameObject go, Vector3 pos, float strength)

@@ -27,7 +27,7 @@ public class UIWidget : UIRect
 	}
 
 	// NGUI's base version: snaps the position to whole pixels and the scale to +/-1
-	public virtual void MakePixelPerfect()
+	public void MakePixelPerfect()
 	{
 		Vector3 pos = cachedTransform.localPosition;
 		cachedTransform.localPosition = new Vector3(Mathf.Round(pos.x), Mathf.Round(pos.y), Mathf.Round(pos.z));
@@ -104,16 +104,6 @@ public class UISlider : UIProgressBar
 
 public class UITweener : MonoBehaviour
 {
-	public float duration = 1f;
-	public float tweenFactor;
-
-	void Update()
-	{
-		tweenFactor = duration > 0f ? Mathf.Clamp01(tweenFactor + Time.deltaTime / duration) : 1f;
-	}
-
-	public void ResetToBeginning()
-	{
-		tweenFactor = 0f;
-	}
+	// nothing is animated here
+	public void ResetToBeginning() { }
 }

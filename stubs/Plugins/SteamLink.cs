@@ -1,5 +1,4 @@
-// Stand-in for the Steam leaderboard link: scores are logged and the best one per board is kept here.
-using System.Collections.Generic;
+// Stand-in for the Steam leaderboard link: scores are logged.
 using UnityEngine;
 
 public class SteamLink : MonoBehaviour
@@ -18,13 +17,9 @@ public class SteamLink : MonoBehaviour
 
 	public static class LeaderBoard
 	{
-		public static readonly Dictionary<string, int> bestScores = new Dictionary<string, int>();
-
 		public static void UploadScore(int score, string board)
 		{
 			Debug.Log("SteamLink: score " + score + " uploaded to leaderboard " + board);
-			int best;
-			if (!bestScores.TryGetValue(board, out best) || score > best) bestScores[board] = score;
 		}
 	}
 }

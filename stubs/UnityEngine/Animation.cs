@@ -3,8 +3,8 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-	public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
+	public enum PlayMode { StopAll = 4 }
+	public enum QueueMode { CompleteOthers = 0 }
 
 	public class TrackedReference
 	{
@@ -21,10 +21,6 @@ namespace UnityEngine
 		public string name;
 		public AnimationClip clip;
 		public int layer;
-		public float speed = 1f;
-
-		public float length { get { return clip.length; } }
-		internal double Duration { get { return speed > 0f ? length / speed : length; } }
 	}
 
 	public sealed class Animation : Behaviour
@@ -74,9 +70,9 @@ namespace UnityEngine
 			return m_Current != null && m_Current.name == name;
 		}
 
-		public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
+		public bool Play(string animation, PlayMode mode) { return Play(animation); }
 
-		public bool Play(string animation, PlayMode mode)
+		public bool Play(string animation)
 		{
 			AnimationState s = this[animation];
 			if (s == null)
@@ -89,18 +85,18 @@ namespace UnityEngine
 			return true;
 		}
 
-		public AnimationState PlayQueued(string animation) { return PlayQueued(animation, QueueMode.CompleteOthers); }
+		public AnimationState PlayQueued(string animation, QueueMode queue) { return PlayQueued(animation); }
 
-		public AnimationState PlayQueued(string animation, QueueMode queue)
+		public AnimationState PlayQueued(string animation)
 		{
 			AnimationState s = this[animation];
 			if (s == null)
 			{
-				Debug.LogError("The animation state " + animation + " could not be played because it couldn't be found!", this);
+				Debug.LogError("The animation state " + animation + " could not be played because it couldn't be found!");
 				return null;
 			}
 			Advance();
-			if (queue == QueueMode.PlayNow || m_Current == null) Begin(s, Engine.s_Time);
+			if (m_Current == null) Begin(s, Engine.s_Time);
 			else m_Queue.Add(s);
 			return s;
 		}
@@ -114,7 +110,7 @@ namespace UnityEngine
 		void Begin(AnimationState s, double start)
 		{
 			m_Current = s;
-			m_End = start + s.Duration;
+			m_End = start + s.clip.length;
 		}
 
 		void Advance()

@@ -17,7 +17,6 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public static int loadedLevel { get; internal set; }
 		public static string loadedLevelName { get; internal set; } = "";
 
 		public static SystemLanguage systemLanguage
@@ -38,19 +37,12 @@ namespace UnityEngine
 			}
 		}
 
-		public static void LoadLevel(int index) { Engine.LoadLevel(index, null, null); }
-		public static void LoadLevel(string name) { Engine.LoadLevel(-1, name, null); }
+		public static void LoadLevel(int index) { Engine.LoadLevel(index, null); }
+		public static void LoadLevel(string name) { Engine.LoadLevel(-1, name); }
 
 		public static AsyncOperation LoadLevelAsync(int index)
 		{
-			AsyncOperation op = new AsyncOperation();
-			return Engine.LoadLevel(index, null, op) ? op : null;
-		}
-
-		public static AsyncOperation LoadLevelAsync(string name)
-		{
-			AsyncOperation op = new AsyncOperation();
-			return Engine.LoadLevel(-1, name, op) ? op : null;
+			return Engine.LoadLevel(index, null) ? new AsyncOperation() : null;
 		}
 
 		public static void OpenURL(string url) { Debug.Log("Application.OpenURL: " + url); }
@@ -79,7 +71,6 @@ namespace UnityEngine
 
 		public static string path
 		{
-			get { return s_Path; }
 			set { Flush(); s_Path = value; s_Values.Clear(); s_Loaded = false; }
 		}
 
@@ -153,12 +144,10 @@ namespace UnityEngine
 		public static void SetFloat(string key, float value) { Set(key, value); }
 		public static void SetString(string key, string value) { Set(key, value); }
 		public static int GetInt(string key, int defaultValue = 0) { return Get(key, defaultValue); }
-		public static float GetFloat(string key, float defaultValue = 0f) { return Get(key, defaultValue); }
-		public static string GetString(string key, string defaultValue = "") { return Get(key, defaultValue); }
+		public static float GetFloat(string key) { return Get(key, 0f); }
+		public static string GetString(string key) { return Get(key, ""); }
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 		public static void DeleteKey(string key) { if (Values.Remove(key)) s_Dirty = true; }
-		public static void DeleteAll() { Values.Clear(); s_Dirty = true; }
-		public static void Save() { Flush(); }
 	}
 
 	public static class Resources
@@ -191,13 +180,8 @@ namespace UnityEngine
 					return ((GameObject)asset).GetComponent(systemTypeInstance);
 				return null;
 			}
-			if (systemTypeInstance == typeof(AudioClip) || systemTypeInstance == typeof(AnimationClip)
-				|| systemTypeInstance == typeof(Texture) || systemTypeInstance == typeof(Texture2D))
-			{
-				Object art = (Object)Activator.CreateInstance(systemTypeInstance, true);
-				art.name = path.Substring(path.LastIndexOf('/') + 1);
-				return art;
-			}
+			if (systemTypeInstance == typeof(AudioClip))
+				return new AudioClip { name = path.Substring(path.LastIndexOf('/') + 1) };
 			return null;
 		}
 	}

@@ -1,10 +1,7 @@
 // Stand-in for Unity's audio, camera, collider, particle and texture components (state only, nothing is rendered or heard).
 namespace UnityEngine
 {
-	public sealed class AudioClip : Object
-	{
-		public float length;
-	}
+	public sealed class AudioClip : Object { }
 
 	public sealed class AudioListener : Behaviour { }
 
@@ -17,18 +14,11 @@ namespace UnityEngine
 		public float minDistance = 1f;
 		public float maxDistance = 500f;
 		bool m_Playing;
-		double m_Start;
 
-		public bool isPlaying
-		{
-			get { return m_Playing && clip != null && (loop || clip.length <= 0f || Engine.s_Time < m_Start + clip.length - 1e-6); }
-		}
+		// a clip holds no sound data here, so it plays until stopped
+		public bool isPlaying { get { return m_Playing && clip != null; } }
 
-		public void Play()
-		{
-			m_Playing = true;
-			m_Start = Engine.s_Time;
-		}
+		public void Play() { m_Playing = true; }
 
 		public void Stop() { m_Playing = false; }
 
@@ -38,21 +28,14 @@ namespace UnityEngine
 
 	public sealed class ParticleSystem : Component
 	{
-		public bool isPlaying { get; private set; }
-
-		public void Play() { isPlaying = true; }
+		// nothing is rendered
+		public void Play() { }
 	}
 
 	public sealed class Camera : Behaviour
 	{
 		public Rect rect = new Rect(0f, 0f, 1f, 1f);
-		float m_Aspect = -1f;
-
-		public float aspect
-		{
-			get { return m_Aspect > 0f ? m_Aspect : Screen.width * rect.width / (Screen.height * rect.height); }
-			set { m_Aspect = value; }
-		}
+		public float aspect;
 	}
 
 	public class Collider : Component

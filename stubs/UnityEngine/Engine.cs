@@ -8,7 +8,7 @@ namespace UnityEngine
 {
 	public static class Engine
 	{
-		public static float step = 0.02f;
+		const float step = 0.02f;
 		public static bool QuitRequested;
 
 		internal static readonly List<GameObject> s_Objects = new List<GameObject>();
@@ -20,7 +20,6 @@ namespace UnityEngine
 		internal static int s_Frame;
 		internal static bool s_Deferring;
 		static int s_PendingLevel = -1;
-		static AsyncOperation s_PendingOp;
 
 		public static void RegisterScene(int index, string name, Action build)
 		{
@@ -58,7 +57,6 @@ namespace UnityEngine
 			Each("Update");
 			foreach (Coroutine c in s_Coroutines.ToArray())
 				if (!c.m_Done && c.Ready) c.Step();
-			Each("LateUpdate");
 			GUILayout.s_Button = 0;
 			Each("OnGUI");
 			GUILayout.click = -1;
@@ -102,9 +100,7 @@ namespace UnityEngine
 			QuitRequested = false;
 			Input.held.Clear();
 			s_PendingLevel = -1;
-			s_PendingOp = null;
 			s_Deferring = false;
-			Application.loadedLevel = 0;
 			Application.loadedLevelName = "";
 		}
 
@@ -156,13 +152,12 @@ namespace UnityEngine
 			foreach (Transform t in go.transform.m_Children) MarkDestroyed(t.gameObject);
 		}
 
-		internal static bool LoadLevel(int index, string name, AsyncOperation op)
+		internal static bool LoadLevel(int index, string name)
 		{
 			foreach (KeyValuePair<int, KeyValuePair<string, Action>> s in s_Scenes)
 				if (name == null ? s.Key == index : s.Value.Key == name)
 				{
 					s_PendingLevel = s.Key;
-					s_PendingOp = op;
 					return true;
 				}
 			Debug.LogError("Level '" + (name ?? index.ToString()) + "' (" + (name == null ? index : -1)
@@ -173,13 +168,10 @@ namespace UnityEngine
 		static void LoadNow()
 		{
 			int index = s_PendingLevel;
-			AsyncOperation op = s_PendingOp;
 			s_PendingLevel = -1;
-			s_PendingOp = null;
 			foreach (GameObject go in s_Objects.ToArray())
 				if (!go.m_Destroyed && go.transform.m_Parent == null && !go.m_DontDestroy) DestroyNow(go);
 			s_Objects.RemoveAll(go => go.m_Destroyed);
-			Application.loadedLevel = index;
 			Application.loadedLevelName = s_Scenes[index].Key;
 			Debug.Log("Loading level " + index + " '" + Application.loadedLevelName + "'");
 			s_Deferring = true;
@@ -187,7 +179,6 @@ namespace UnityEngine
 			finally { s_Deferring = false; }
 			foreach (GameObject go in s_Objects.ToArray())
 				if (go.transform.m_Parent == null) go.UpdateState();
-			if (op != null) op.isDone = true;
 			foreach (Behaviour b in s_Live.ToArray())
 				if (b.Running) Call(b, "OnLevelWasLoaded", index);
 		}
@@ -241,20 +232,15 @@ namespace UnityEngine
 		public static float time { get; internal set; }
 	}
 
-	public class YieldInstruction { }
-
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal float m_Seconds;
 		public WaitForSeconds(float seconds) { m_Seconds = seconds; }
 	}
 
-	public class AsyncOperation : YieldInstruction
-	{
-		public bool isDone { get; internal set; }
-	}
+	public sealed class AsyncOperation { }
 
-	public sealed class Coroutine : YieldInstruction
+	public sealed class Coroutine
 	{
 		readonly MonoBehaviour m_Owner;
 		readonly List<IEnumerator> m_Stack = new List<IEnumerator>();
@@ -275,7 +261,6 @@ namespace UnityEngine
 			{
 				if (Engine.s_Frame <= m_Since) return false;
 				if (m_Wait is Coroutine) return ((Coroutine)m_Wait).m_Done;
-				if (m_Wait is AsyncOperation) return ((AsyncOperation)m_Wait).isDone;
 				return !(m_Wait is WaitForSeconds) || Engine.s_Time >= m_Until - 1e-6;
 			}
 		}

@@ -1,17 +1,16 @@
-// Stand-in for UnityEngine.GameObject: components, activation, Find, SendMessage/BroadcastMessage.
+// Stand-in for UnityEngine.GameObject: components, activation, Find, SendMessage.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
 
 namespace UnityEngine
 {
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> m_Components = new List<Component>();
 		internal bool m_ActiveSelf = true;
 		internal bool m_InScene;
+		internal bool m_DontDestroy;
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, true) { }
@@ -92,8 +91,6 @@ namespace UnityEngine
 			return default(T);
 		}
 
-		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
-
 		public T[] GetComponentsInChildren<T>(bool includeInactive)
 		{
 			List<T> list = new List<T>();
@@ -110,45 +107,14 @@ namespace UnityEngine
 
 		public static GameObject Find(string name)
 		{
-			if (name.Contains("/"))
-			{
-				bool rootOnly = name.StartsWith("/");
-				string[] parts = name.TrimStart('/').Split(new char[] { '/' }, 2);
-				foreach (GameObject go in Engine.s_Objects)
-				{
-					if (go.m_Destroyed || rootOnly && go.transform.m_Parent != null || go.name != parts[0]) continue;
-					Transform t = parts.Length > 1 ? go.transform.Find(parts[1]) : go.transform;
-					if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
-				}
-				return null;
-			}
 			foreach (GameObject go in Engine.s_Objects)
 				if (!go.m_Destroyed && go.name == name && go.activeInHierarchy) return go;
 			return null;
 		}
 
-		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+		public void SendMessage(string methodName, object value = null)
 		{
-			if (!Engine.Send(this, methodName, value) && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("SendMessage " + methodName + " has no receiver!");
-		}
-
-		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
-
-		public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			if (!Broadcast(methodName, parameter) && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-		}
-
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
-
-		bool Broadcast(string methodName, object parameter)
-		{
-			bool found = Engine.Send(this, methodName, parameter);
-			foreach (Transform child in transform.m_Children.ToArray())
-				found |= child.gameObject.Broadcast(methodName, parameter);
-			return found;
+			if (!Engine.Send(this, methodName, value)) Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
 		internal void SetScene(bool inScene)

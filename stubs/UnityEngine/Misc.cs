@@ -15,15 +15,13 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class AddComponentMenu : Attribute
 	{
-		public readonly string componentMenu;
-		public AddComponentMenu(string menuName) { componentMenu = menuName; }
+		public AddComponentMenu(string menuName) { }
 	}
 
 	[AttributeUsage(AttributeTargets.Field)]
 	public sealed class TooltipAttribute : Attribute
 	{
-		public readonly string tooltip;
-		public TooltipAttribute(string tooltip) { this.tooltip = tooltip; }
+		public TooltipAttribute(string tooltip) { }
 	}
 
 	public static class Debug
@@ -33,7 +31,6 @@ namespace UnityEngine
 		public static void LogWarning(object message) { Console.WriteLine("Warning: " + (message ?? "Null")); }
 		public static void LogWarning(object message, Object context) { LogWarning(message); }
 		public static void LogError(object message) { Console.WriteLine("Error: " + (message ?? "Null")); }
-		public static void LogError(object message, Object context) { LogError(message); }
 
 		// Pauses the editor; a player goes on.
 		public static void Break() { }
@@ -70,11 +67,10 @@ namespace UnityEngine
 
 	public sealed class GUIStyle
 	{
-		public string name;
-		public static implicit operator GUIStyle(string str) { return new GUIStyle { name = str }; }
+		public static implicit operator GUIStyle(string str) { return new GUIStyle(); }
 	}
 
-	// OnGUI is called once a frame after LateUpdate; nothing is drawn, a button is clicked only by a test.
+	// OnGUI is called once a frame after the coroutines; nothing is drawn, a button is clicked only by a test.
 	public static class GUILayout
 	{
 		static int s_Depth;

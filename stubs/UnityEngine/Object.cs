@@ -10,7 +10,6 @@ namespace UnityEngine
 	{
 		string m_Name = "";
 		internal bool m_Destroyed;
-		internal bool m_DontDestroy;
 
 		public string name
 		{
@@ -68,18 +67,14 @@ namespace UnityEngine
 			Component c = target as Component;
 			GameObject go = c != null ? c.gameObject : target as GameObject;
 			if (go != null) go.transform.root.gameObject.m_DontDestroy = true;
-			else if (target != null) target.m_DontDestroy = true;
 		}
 
-		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-
-		public static Object FindObjectOfType(Type type)
+		public static T FindObjectOfType<T>() where T : Object
 		{
 			foreach (GameObject go in Engine.s_Objects)
 			{
 				if (go.m_Destroyed || !go.activeInHierarchy) continue;
-				if (type.IsInstanceOfType(go)) return go;
-				Component c = go.GetComponent(type);
+				T c = go.GetComponent<T>();
 				if (c != null) return c;
 			}
 			return null;
@@ -109,7 +104,6 @@ namespace UnityEngine
 			{
 				Object copy = (Object)original.MemberwiseClone();
 				copy.m_Name = original.m_Name + "(Clone)";
-				copy.m_DontDestroy = false;
 				return copy;
 			}
 			Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
