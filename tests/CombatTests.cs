@@ -11,7 +11,6 @@ public class CombatTests : GameTest
 	Monster monster;
 	GUIFightOrganizer hud;
 
-	static T Add<T>(GameObject parent, string name) where T : Component { return Child(parent, name).AddComponent<T>(); }
 
 	// What a combatant's prefab holds beside its stats: clips, the FXCombatant child with its eight sounds, the head,
 	// six skill slots and the autoHit.

@@ -59,6 +59,17 @@ public abstract class GameTest : IDisposable
 		return go;
 	}
 
+	protected static T Add<T>(GameObject parent, string name) where T : Component { return Child(parent, name).AddComponent<T>(); }
+
+	// a tap on a ButtonEventCall button with its event and value
+	protected static void Tap(ButtonEventCall.ButtonEvent e, int value = -1)
+	{
+		ButtonEventCall button = new GameObject("Button").AddComponent<ButtonEventCall>();
+		button.buttonEvent = e;
+		button.affectedValue = value;
+		button.gameObject.SendMessage("OnClick");
+	}
+
 	protected static GameObject Child(GameObject parent, string name)
 	{
 		GameObject go = new GameObject(name);

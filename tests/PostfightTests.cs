@@ -9,7 +9,6 @@ public class PostfightTests : GameTest
 	GameManager gm;
 	Player player;
 
-	static T Add<T>(GameObject parent, string name) where T : Component { return Child(parent, name).AddComponent<T>(); }
 
 	// A popup as the menus hold it: inactive, its surface, title and button text, its worker.
 	static T Popup<T>(GameObject parent, PopupWorkerBase worker) where T : GuiPopupBase

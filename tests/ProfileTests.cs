@@ -4,14 +4,6 @@ using Object = UnityEngine.Object;
 
 public class ProfileTests : GameTest
 {
-	static void Tap(ButtonEventCall.ButtonEvent e, int value = -1)
-	{
-		ButtonEventCall button = new GameObject("Button").AddComponent<ButtonEventCall>();
-		button.buttonEvent = e;
-		button.affectedValue = value;
-		button.ClickMe();
-	}
-
 	static T Give<T>(Player player, GuiList.ItemType type, int level) where T : Item
 	{
 		T item = Child(player.mInventory.gameObject, type.ToString()).AddComponent<T>();

@@ -3,13 +3,6 @@ using Xunit;
 
 public class SettingsTests : GameTest
 {
-	static void Tap(ButtonEventCall.ButtonEvent e)
-	{
-		ButtonEventCall button = new GameObject("Button").AddComponent<ButtonEventCall>();
-		button.buttonEvent = e;
-		button.gameObject.SendMessage("OnClick");
-	}
-
 	static SettingsSlider Slider(GameObject menu, SettingsSlider.SettingType type)
 	{
 		GameObject go = Child(menu, type.ToString());

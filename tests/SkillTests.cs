@@ -8,7 +8,6 @@ public class SkillTests : GameTest
 	SkillMin bolt;
 	GameObject menu;
 
-	static T Add<T>(GameObject parent, string name) where T : Component { return Child(parent, name).AddComponent<T>(); }
 
 	static SkillMin SkillPrefab(string name, SkillList.Tier tier)
 	{
