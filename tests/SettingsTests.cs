@@ -51,6 +51,31 @@ public class SettingsTests : GameTest
 		AssertNoErrors();
 	}
 
+	// Escape during the tutorial reloads the game, unless the settings are open
+	[Fact]
+	public void EscapeInTheTutorialReloadsOutsideTheSettings()
+	{
+		GameManager gm = BuildGameManager();
+		BuildPlayer();
+		Engine.RegisterScene(1, "PreLoad1", () => { });
+		SequentialEventManager tutorial = new GameObject("TutorialSub").AddComponent<SequentialEventManager>();
+		tutorial.sEvent = new SequentialEvent[0];
+		gm.Tutorial = tutorial;
+		Tap(ButtonEventCall.ButtonEvent.OpenSettings);
+		Engine.Frame();
+		Input.held.Add(KeyCode.Escape);
+		Engine.Frame();
+		Assert.Equal("", Application.loadedLevelName);
+
+		gm.ShowMainMenu(false);
+		Input.held.Clear();
+		Engine.Frame();
+		Input.held.Add(KeyCode.Escape);
+		Engine.Frame();
+		Assert.Equal("PreLoad1", Application.loadedLevelName);
+		AssertNoErrors();
+	}
+
 	[Fact]
 	public void RateMePopupShowsOnceOnly()
 	{

@@ -41,7 +41,7 @@ public class UILabel : UIWidget
 	public int fontSize = 16;
 	// the native size of the label's font, as the prefab sets it up
 	public int defaultFontSize = 16;
-	string mText = "";
+	[SerializeField] string mText = "";
 
 	public string text
 	{
@@ -84,7 +84,7 @@ public class UIProgressBar : MonoBehaviour
 	public delegate void OnDragFinished();
 
 	public OnDragFinished onDragFinished;
-	float mValue = 1f;
+	[SerializeField] float mValue = 1f;
 
 	public float value
 	{

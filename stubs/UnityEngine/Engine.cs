@@ -60,6 +60,8 @@ namespace UnityEngine
 			GUILayout.s_Button = 0;
 			Each("OnGUI");
 			GUILayout.click = -1;
+			Input.s_Previous.Clear();
+			Input.s_Previous.UnionWith(Input.held);
 			EndOfFrame();
 		}
 
@@ -99,6 +101,7 @@ namespace UnityEngine
 			Time.deltaTime = step;
 			QuitRequested = false;
 			Input.held.Clear();
+			Input.s_Previous.Clear();
 			s_PendingLevel = -1;
 			s_Deferring = false;
 			Application.loadedLevelName = "";

@@ -42,8 +42,10 @@ namespace UnityEngine
 	{
 		// The player has no keyboard: only the keys a test holds down.
 		public static readonly System.Collections.Generic.HashSet<KeyCode> held = new System.Collections.Generic.HashSet<KeyCode>();
+		// the keys held in the previous frame, kept by the frame loop
+		internal static readonly System.Collections.Generic.HashSet<KeyCode> s_Previous = new System.Collections.Generic.HashSet<KeyCode>();
 		public static bool GetKey(KeyCode key) { return held.Contains(key); }
-		public static bool GetKeyDown(KeyCode key) { return false; }
+		public static bool GetKeyDown(KeyCode key) { return held.Contains(key) && !s_Previous.Contains(key); }
 	}
 
 	public static class Screen

@@ -329,7 +329,7 @@ public class GameManager : MonoBehaviour {
 		if(Input.GetKeyDown (KeyCode.Escape))
 		{
 			if( null != activeMenu 
-				&& activeMenu != settingsMenu
+				&& activeMenu.name != settingsMenu.name + "(Clone)"
 			  	&& TutorialIsActive())
 			{
 				BlankMusic();
