@@ -58,7 +58,11 @@ public class ShopTests : GameTest
 		grid.AddComponent<PopupActivator>().mTarget = Popup(root, "InvFull");
 		org.mPShowcase = ShowcasePrefab<ShopShowcase>("ShopShowcase");
 		org.mPShowcaseEnsurance = ShowcasePrefab<Showcase>("EnsuranceShowcase");
-		org.mPShowcaseSkill = ShowcasePrefab<ShowcaseSkill>("SkillShowcase");
+		// the skill offers: the showcase shows the skill's icon (no XP price) and the skills it may hold
+		org.mPShowcaseSkill = Prefab("SkillShowcase", typeof(ShowcaseSkill)).GetComponent<ShowcaseSkill>();
+		org.mPShowcaseSkill.mIcon = Add<UISprite>(org.mPShowcaseSkill.gameObject, "Icon");
+		foreach (string skill in new[] { "Elementargeschoss", "Flammenhieb", "Erdschild", "Blitzangriff" })
+			Prefab("PlayerSkills/" + skill, typeof(SkillMin)).GetComponent<SkillMin>().mAnimation = skill;
 		Consumable potion = Prefab("Heal1", typeof(Consumable)).GetComponent<Consumable>();
 		potion.mItemType = GuiList.ItemType.potion;
 		potion.mKindOfPotion = GUILoca.GuiContent.PotionHeal1;
@@ -242,22 +246,31 @@ public class ShopTests : GameTest
 		AssertNoErrors();
 	}
 
+	// the standard skill costs gold (its name in English is not the one it is sold under), the second one diamonds
 	[Fact]
-	public void BuyingTheStandardSkillMovesItToThePlayersSkills()
+	public void TheShopOffersTwoSkillsBoughtForGoldAndDiamonds()
 	{
 		OpenShop();
-		gm.SetLanguage("Deutsch");
-		ShowcaseSkill sc = NGUITools.AddChild(shop.gameObject, shop.mPShowcaseSkill.gameObject).GetComponent<ShowcaseSkill>();
-		SkillMin skill = Child(sc.gameObject, "Elementargeschoss").AddComponent<SkillMin>();
-		skill.mSkillName = skill.mAnimation = "Elementargeschoss";
-		skill.SetGlobalInfo(gm.GetComponent<SkillGlobalInfo>());
-		sc.SetSkill(skill);
+		gm.SetLanguage("English");
 		player.Gold = 300;
-		Buy(sc);
+		player.IncreaseDiamonds(15);
+		ShowcaseSkill[] offers = shop.GetComponentsInChildren<ShowcaseSkill>();
+		Assert.Equal(2, offers.Length);
+		SkillMin standard = offers[0].MSkill;
+		Assert.Equal("Elementargeschoss", standard.mAnimation);
+		Assert.Equal("Elementargeschoss", offers[0].mIcon.spriteName);
+		Buy(offers[0]);
 		Assert.Equal(300 - (int)gm.GoldStats.StandardSkillGold(), player.Gold);
-		Assert.Equal(player.mSkills, skill.transform.parent);
-		Assert.Same(player, skill.SkillsOwner);
+		Assert.Equal(15, player.Diamond);
+		Assert.Equal(player.mSkills, standard.transform.parent);
+		Assert.Same(player, standard.SkillsOwner);
 		Assert.Equal(1, PlayerPrefs.GetInt("Profile0TimesSkillBought"));
+
+		SkillMin second = shop.GetComponentsInChildren<ShowcaseSkill>()[1].MSkill;
+		Assert.Contains(second.mAnimation, new[] { "Flammenhieb", "Erdschild", "Blitzangriff" });
+		Buy(shop.GetComponentsInChildren<ShowcaseSkill>()[1]);
+		Assert.Equal(15 - (int)gm.GoldStats.DiamondPriceSkill(), player.Diamond);
+		Assert.Equal(player.mSkills, second.transform.parent);
 		AssertNoErrors();
 	}
 

@@ -559,7 +559,7 @@ public class ButtonEventCall : MonoBehaviour
                     {
                         GuiSoundManager.Instance.PlaySound(GuiList.GUISound.nogold);
 
-                        if (!skill.mSkillName.Equals("Elementargeschoss"))
+                        if (!skill.mAnimation.Equals("Elementargeschoss"))
                         {
                             GetComponent<ShowNoCurrency>().ShowWindowForNo(1);
                         }

@@ -97,6 +97,7 @@ public class ShopOrganizer : MonoBehaviour
 		AddShopShowcase(GuiList.ItemType.potion);
 		AddGold();
 		AddDiamond();
+		AddSkillShowcase();
 		
 		mDisplayedType = GuiList.ItemType.none;
 		NGUITools.FindInParents<UIGrid>(this.gameObject).repositionNow = true;
@@ -137,6 +138,7 @@ public class ShopOrganizer : MonoBehaviour
 		AddShopShowcase(GuiList.ItemType.potion);
 		AddGold();
 		AddDiamond();
+		AddSkillShowcase();
 		
 		mDisplayedType = GuiList.ItemType.none;
 		NGUITools.FindInParents<UIGrid>(this.gameObject).repositionNow = true;
@@ -174,6 +176,7 @@ public class ShopOrganizer : MonoBehaviour
 		AddShopShowcase(GuiList.ItemType.potion);
 		AddGold();
 		AddDiamond();
+		AddSkillShowcase();
 
 		mDisplayedType = GuiList.ItemType.all;
 		
@@ -354,10 +357,15 @@ public class ShopOrganizer : MonoBehaviour
 		GameObject lInstance2 = NGUITools.AddChild(gameObject,mPShowcaseSkill.gameObject);
 		ShowcaseSkill lShowcase2 = lInstance2.GetComponent<ShowcaseSkill>();
 		
+		if (mSecondLevelSkill == string.Empty)
+			SndSkillRandom();
+		
 		SkillMin lSkill = Instantiate(Resources.Load("PlayerSkills/"+mStandardSkill,typeof(SkillMin))) as SkillMin;
 		lSkill.transform.parent = lShowcase.transform;
+		lShowcase.SetSkill(lSkill);
 		SkillMin lSkill2 = Instantiate(Resources.Load("PlayerSkills/"+mSecondLevelSkill,typeof(SkillMin))) as SkillMin;
 		lSkill2.transform.parent = lShowcase2.transform;
+		lShowcase2.SetSkill(lSkill2);
 	}
 
     public bool BuySkill(SkillMin pSkill, ButtonEventCall caller)
@@ -366,7 +374,7 @@ public class ShopOrganizer : MonoBehaviour
 
         GoldStats gs = mGameManager.GetComponent<GoldStats>();
         
-        if (pSkill.mSkillName.Equals(mStandardSkill))
+        if (pSkill.mAnimation.Equals(mStandardSkill))
         {
             if (mGameManager.Player.Gold >= gs.StandardSkillGold())
             {
