@@ -148,9 +148,16 @@ public class DialogTests : GameTest
 		gm.ShowMerchantMenu();
 		Engine.RunFrames(2);
 		menuDialog.DoMyDialog();
-		Engine.RunFrames(300);
+		Engine.Frame();
 		Assert.False(dungeon.gameObject.activeSelf);
 		Assert.Same(merchant, manager.currentDialog);
+		string typed = Shown(merchant);
+		Continue(merchant); // a tap while the line is typed shows it whole and stays on it
+		string whole = Shown(merchant);
+		Assert.True(merchant.gameObject.activeSelf);
+		Assert.StartsWith(typed, whole);
+		Engine.RunFrames(300);
+		Assert.Equal(whole, Shown(merchant));
 		Continue(merchant);
 		Engine.RunFrames(2);
 		Assert.False(merchant.gameObject.activeSelf);

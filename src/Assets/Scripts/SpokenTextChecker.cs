@@ -1,22 +1,29 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 public class SpokenTextChecker : MonoBehaviour
 {
-	private SpokenText current;
+	// every text handed over; a queued dialog's text is handed over too and switched off again at once
+	private List<SpokenText> texts = new List<SpokenText>();
 
 	public void SetText(SpokenText pText)
 	{
-		current = pText;
+		texts.Remove(pText);
+		texts.Add(pText);
 	}
 
-	// true when the text being spoken is shown whole; a text still being typed is completed at once instead
+	// true when the texts being spoken are shown whole; a text still being typed is completed at once instead
 	public bool TextShown()
 	{
-		if (current == null || !current.gameObject.activeInHierarchy || !current.autotype || current.IsCompleted())
+		texts.RemoveAll(t => t == null);
+		foreach (SpokenText t in texts)
 		{
-			return true;
+			if (t.gameObject.activeInHierarchy && t.autotype && !t.IsCompleted())
+			{
+				t.Skip();
+				return false;
+			}
 		}
-		current.Skip();
-		return false;
+		return true;
 	}
 }
