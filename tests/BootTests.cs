@@ -53,6 +53,30 @@ public class BootTests : GameTest
 		AssertNoErrors();
 	}
 
+	// each boot counts a login into the profile picked after it: profile 1, 2, then 1 again
+	[Fact]
+	public void EachBootCountsALoginIntoTheProfilePickedAfterIt()
+	{
+		PlayerPrefs.SetInt("Profile1TutorialDone", 1);
+		PlayerPrefs.SetString("Profile1CharacterRace", "Mensch");
+		int[] profile = { 1, 2, 1 }, logins = { 1, 1, 2 };
+		for (int boot = 0; boot < 3; boot++)
+		{
+			if (boot > 0) Restart();
+			RacePrefab();
+			Prefab("ProfileTake2", typeof(UIRoot), typeof(ProfileSelectionReset)).GetComponent<ProfileSelectionReset>().setInactive = new GameObject[0];
+			Prefab("PlayerSkills/Elementargeschoss", typeof(SkillMin)).GetComponent<SkillMin>().mAnimation = "Elementargeschoss";
+			Prefab("StarterWeapon", typeof(Weapon)).GetComponent<Weapon>().mItemType = GuiList.ItemType.weapon;
+			GameManager gm = BuildGameManager(new Achievement { id = "3_Login", maxValue = 2 });
+			RunToEnd(gm, gm.GoGoGadgetGameManager());
+			Tap(ButtonEventCall.ButtonEvent.PickProfile, profile[boot]);
+			Engine.RunFrames(3);
+			Assert.Equal(logins[boot], PlayerPrefs.GetInt("Profile1Achievement3_Login"));
+			AssertNoErrors();
+		}
+		Assert.True(AchievementManager.Instance().IsAchievementRecentlyAchieved("3_Login"));
+	}
+
 	[Theory]
 	[InlineData(false, true, 1)]
 	[InlineData(true, false, 1)]

@@ -33,6 +33,13 @@ public abstract class GameTest : IDisposable
 		File.Delete(prefs);
 	}
 
+	// the player is started again: an empty engine on the same PlayerPrefs file
+	protected void Restart()
+	{
+		Engine.Reset();
+		PlayerPrefs.path = prefs;
+	}
+
 	protected string Log { get { return log.ToString(); } }
 	protected List<string> errors { get { return log.errors; } }
 	protected void AssertNoErrors() { Assert.True(errors.Count == 0, string.Join("\n", errors)); }
