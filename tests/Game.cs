@@ -20,8 +20,7 @@ public abstract class GameTest : IDisposable
 
 	protected GameTest()
 	{
-		Engine.Reset();
-		PlayerPrefs.path = prefs;
+		Restart();
 		GameManager.Profile = 0;
 		Console.SetOut(log);
 	}
