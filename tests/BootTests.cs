@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using UnityEngine;
@@ -28,7 +29,7 @@ public class BootTests : GameTest
 	[InlineData("Dothraki", "en-US", GameManager.GameLanguage.Dothraki)]
 	[InlineData(null, "de-DE", GameManager.GameLanguage.Deutsch)]
 	[InlineData(null, "fr-FR", GameManager.GameLanguage.English)]
-	public void GoGoGadgetSetsLanguageShowsProfilesLoadsGlobalsCountsLogin(string key, string culture, GameManager.GameLanguage language)
+	public void GoGoGadgetSetsLanguageShowsProfilesLoadsGlobals(string key, string culture, GameManager.GameLanguage language)
 	{
 		CultureInfo.CurrentUICulture = new CultureInfo(culture);
 		if (key != null)
@@ -38,7 +39,8 @@ public class BootTests : GameTest
 		PlayerPrefs.SetString("Profile0GlobalValue0", "show");
 		GameObject menu = Prefab("ProfileTake2", typeof(UIRoot), typeof(ProfileSelectionReset));
 		menu.GetComponent<ProfileSelectionReset>().setInactive = new[] { Child(menu, "NewProfile") };
-		GameManager gm = BuildGameManager(new Achievement { id = "3_Login", maxValue = 1 });
+		GameManager gm = BuildGameManager();
+		AssignTutorial(gm);
 
 		RunToEnd(gm, gm.GoGoGadgetGameManager());
 		Engine.Frame();
@@ -49,17 +51,27 @@ public class BootTests : GameTest
 		Assert.False(shown.transform.Find("NewProfile").gameObject.activeSelf);
 		Assert.True(gm.MainMenuMusic.isPlaying);
 		Assert.Equal("show", gm.Globals.GetGlobal("FirstDeathDialog"));
-		Assert.Single(gm.PopupEventList);
 		AssertNoErrors();
 	}
 
-	// each boot counts a login into the profile picked after it: profile 1, 2, then 1 again
+	// The tutorial as LoadManager.FillGameManager assigns it at every boot: waiting, switched off, for JumpStartManager.
+	static SequentialEventManager AssignTutorial(GameManager gm)
+	{
+		GameObject tutorial = new GameObject("TutorialSub");
+		tutorial.SetActive(false);
+		SequentialEventManager sem = tutorial.AddComponent<SequentialEventManager>();
+		sem.sEvent = new SequentialEvent[0];
+		gm.Tutorial = sem;
+		return sem;
+	}
+
+	// each boot counts a login into the profile picked after it once its tutorial is done: profile 1, 2 (in its tutorial), 1
 	[Fact]
-	public void EachBootCountsALoginIntoTheProfilePickedAfterIt()
+	public void EachBootCountsALoginIntoThePickedProfileWithItsTutorialDone()
 	{
 		PlayerPrefs.SetInt("Profile1TutorialDone", 1);
 		PlayerPrefs.SetString("Profile1CharacterRace", "Mensch");
-		int[] profile = { 1, 2, 1 }, logins = { 1, 1, 2 };
+		int[] profile = { 1, 2, 1 }, logins = { 1, 0, 2 };
 		for (int boot = 0; boot < 3; boot++)
 		{
 			if (boot > 0) Restart();
@@ -68,13 +80,20 @@ public class BootTests : GameTest
 			Prefab("PlayerSkills/Elementargeschoss", typeof(SkillMin)).GetComponent<SkillMin>().mAnimation = "Elementargeschoss";
 			Prefab("StarterWeapon", typeof(Weapon)).GetComponent<Weapon>().mItemType = GuiList.ItemType.weapon;
 			GameManager gm = BuildGameManager(new Achievement { id = "3_Login", maxValue = 2 });
+			SequentialEventManager tutorial = AssignTutorial(gm);
 			RunToEnd(gm, gm.GoGoGadgetGameManager());
 			Tap(ButtonEventCall.ButtonEvent.PickProfile, profile[boot]);
 			Engine.RunFrames(3);
-			Assert.Equal(logins[boot], PlayerPrefs.GetInt("Profile1Achievement3_Login"));
+			Assert.Equal(logins[boot], Get<Dictionary<string, int>>(AchievementManager.Instance(), "progress").GetValueOrDefault("3_Login"));
+			Assert.Equal(profile[boot] == 2, tutorial.gameObject.activeSelf);
+			Assert.Equal(boot == 2, gm.PopupEventList.Count == 1);
+			if (profile[boot] == 1) // back to the main menu, which saves the profile
+				Tap(ButtonEventCall.ButtonEvent.ShowMainMenu);
+			Engine.Frame();
+			Assert.Equal(boot < 2 ? 1 : 2, PlayerPrefs.GetInt("Profile1Achievement3_Login"));
 			AssertNoErrors();
 		}
-		Assert.True(AchievementManager.Instance().IsAchievementRecentlyAchieved("3_Login"));
+		Assert.True(PlayerPrefs.HasKey("Profile1Achievement3_LoginGiven"));
 	}
 
 	[Theory]

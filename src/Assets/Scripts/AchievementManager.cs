@@ -12,7 +12,6 @@ public class AchievementManager : MonoBehaviour
 	// progress and the achievements already given, of the loaded profile
 	private Dictionary<string, int> progress = new Dictionary<string, int>();
 	private List<string> given = new List<string>();
-	private bool loaded;
 
 	public static AchievementManager Instance()
 	{
@@ -88,18 +87,13 @@ public class AchievementManager : MonoBehaviour
 		}
 	}
 
-	// progress counted before the first profile is loaded (the login at boot) is added to that profile's
 	public void LoadAchievements()
 	{
-		Dictionary<string, int> counted = loaded ? new Dictionary<string, int>() : new Dictionary<string, int>(progress);
-		loaded = true;
 		progress.Clear();
 		given.Clear();
 		foreach (Achievement a in achievements)
 		{
-			int value;
-			counted.TryGetValue(a.id, out value);
-			progress[a.id] = PlayerPrefs.GetInt(Key(a.id)) + value;
+			progress[a.id] = PlayerPrefs.GetInt(Key(a.id));
 			if (PlayerPrefs.HasKey(Key(a.id) + "Given"))
 			{
 				given.Add(a.id);

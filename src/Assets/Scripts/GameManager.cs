@@ -650,8 +650,6 @@ public class GameManager : MonoBehaviour {
 		// lädt die globalen Variablen
 		yield return globals.StartCoroutine(globals.LoadGlobals());
 		
-		yield return StartCoroutine(CheckAchievements());
-		
 		yield return null;
 	}
 	
@@ -679,6 +677,7 @@ public class GameManager : MonoBehaviour {
 			this.tutorial.gameObject.SetActive (true);
 		} else {
 			this.StartCoroutine(saveManager.LoadGame());
+			this.StartCoroutine(CheckAchievements());
 		}
 	}
 	
