@@ -106,7 +106,9 @@ public class ActiveBuffBimbo : MonoBehaviour
 						done = true;
 					}
 				}
-
+			}
+			for (int i = 0; i < fighterOneBuffs.Length; i++)
+			{
 				if (fighterOneBuffs[i] == null && !done)
 				{
 					fighterOneBuffs[i] = newBuff;
@@ -128,7 +130,9 @@ public class ActiveBuffBimbo : MonoBehaviour
 						done = true;
 					}
 				}
-
+			}
+			for (int i = 0; i < fighterTwoBuffs.Length; i++)
+			{
 				if (fighterTwoBuffs[i] == null && !done)
 				{
 					fighterTwoBuffs[i] = newBuff;
@@ -166,6 +170,20 @@ public class ActiveBuffBimbo : MonoBehaviour
 				{
 					numberOfActionBuffs++;
 					tempBuffArray[j++] = fighterOneBuffs[i];
+
+					BuffOnAction thisBuff = fighterOneBuffs[i].mBuffOnAction;
+					if (thisBuff.mBlockMelee)
+					{
+						fighterOneImpaired = true;
+					}
+					if (thisBuff.mBlockRanged)
+					{
+						fighterOneBlinded = true;
+					}
+					if (thisBuff.mBlockMagic)
+					{
+						fighterOneSilenced = true;
+					}
 				}
 			}
 		}
