@@ -127,9 +127,15 @@ public class DungeonTests : GameTest
 	public void RunGoesThroughTheAreaToTheBossAndVictory()
 	{
 		Dungeon("Wald");
+		Prefab("GUI Settings", typeof(UIRoot));
 		Setup(1);
 		gm.StartDungeon("Wald", true);
 		Engine.RunFrames(30);
+		// the settings opened in the dungeon return to it
+		Tap(ButtonEventCall.ButtonEvent.OpenSettings);
+		Engine.Frame();
+		Tap(ButtonEventCall.ButtonEvent.GoPrevBeforeSettings);
+		Assert.True(gm.NewDungeon);
 		for (int progress = 1; progress < 10; progress++)
 		{
 			Assert.Equal("Moskito", gm.Encounter.gameObject.name);

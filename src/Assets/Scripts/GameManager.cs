@@ -1453,7 +1453,13 @@ public class GameManager : MonoBehaviour {
 	
 	IEnumerator ActivateSettingsMenu()
 	{
-		MainMusicPlay();
+		if(!initMusic){
+			this.InitializeMusic();
+		}
+		this.SetEffectVolume();
+		if (!this.mainMenuMusic.isPlaying) {
+			this.mainMenuMusic.Play();
+		}
 		activeMenu.gameObject.SetActive(true);
 		yield return null;
 	}
