@@ -741,7 +741,7 @@ public class LoadManager : MonoBehaviour
 		
 		//1Transition
 		activates = new GameObject[1];
-		activates[0] = dialogs.ButtonContinueDialog.gameObject;
+		activates[0] = dialogs.ButtonDungeonContinue3.gameObject;
 		tutLoader.FindEvent("4Helmet/1Transition").FillActivateArray(activates);
 		tutLoader.FindEvent("4Helmet/1Transition").click[0] = dialogs.ButtonDungeonContinue3.gameObject;
 		
@@ -821,7 +821,7 @@ public class LoadManager : MonoBehaviour
 		activates[2] = tempPrefight.DKampf;
 		deactivates[0] = tempPrefight.TutKampf.gameObject;
 		deactivates[1] = tempPrefight.Kampf.gameObject;
-		tutLoader.FindEvent(preName + "2Interrupted").FillActivateArray(activates, dialogs.ButtonContinueDialog);
+		tutLoader.FindEvent(preName + "2Interrupted").FillActivateArray(activates, deactivates, dialogs.ButtonContinueDialog);
 		
 		//3Interrupted
 		SwapWartToTeach(tutLoader.FindEvent(preName + "3Interrupted"));
