@@ -35,11 +35,16 @@ public class GlobalVariables : MonoBehaviour
 		int counter=0;
 		for (int i=0; i < editorLength; i++ )
 		{
-			if (globalName[i] != string.Empty)
+			if (!string.IsNullOrEmpty(globalName[i]))
 			{
 				PlayerPrefs.SetString("Profile"+GameManager.Profile+"GlobalName"+i, globalName[i]);
 				PlayerPrefs.SetString("Profile"+GameManager.Profile+"GlobalValue"+i, globalValue[i]);
-				counter++;
+				counter = i + 1;
+			}
+			else
+			{
+				PlayerPrefs.DeleteKey("Profile"+GameManager.Profile+"GlobalName"+i);
+				PlayerPrefs.DeleteKey("Profile"+GameManager.Profile+"GlobalValue"+i);
 			}
 		}
 
