@@ -215,18 +215,24 @@ public class InventoryTests : GameTest
 		AssertNoErrors();
 	}
 
-	[Fact]
-	public void UsePotionUntilTheLastIsGone()
+	// the heal-and-mana potion restores mana on top of what is left
+	[Theory]
+	[InlineData(Consumable.UseEffect.plusHP)]
+	[InlineData(Consumable.UseEffect.plusAuHP)]
+	public void UsePotionUntilTheLastIsGone(Consumable.UseEffect effect)
 	{
 		Consumable potion = Item<Consumable>(GuiList.ItemType.potion, GuiList.Attrib.none, 0);
 		potion.mKindOfPotion = GUILoca.GuiContent.PotionHeal1;
+		potion.mUseEffect = effect;
 		potion.mAmountInPercent = 25;
 		potion.mAmountofConsumables = 2;
 		player.HPNow = 10;
+		player.ManaNow = player.totalManaPoints() - 1;
 		Open();
 		Focus(potion);
 		Tap("Left");
 		Assert.Equal(31, player.HPNow);
+		Assert.Equal(player.totalManaPoints() - (effect == Consumable.UseEffect.plusHP ? 1 : 0), player.ManaNow);
 		Assert.Equal(1, potion.mAmountofConsumables);
 		Assert.Equal(31, PlayerPrefs.GetInt("Profile0PlayerHealth"));
 

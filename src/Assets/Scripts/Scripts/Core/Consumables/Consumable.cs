@@ -49,7 +49,7 @@ public class Consumable : Item {
 			break;
 			case UseEffect.plusAuHP:
 				player.Heal((int)((float)player.GetMaxHP()*(float)mAmountInPercent/100.0f)+1);
-				player.ManaNow = (int)((float)player.totalManaPoints()*(float)mAmountInPercent/100.0f)+1;
+				player.RestoreMana((int)((float)player.totalManaPoints()*(float)mAmountInPercent/100.0f)+1);
 				break;
 		}
 		PlayerPrefs.SetInt("Profile" + GameManager.Profile + "PlayerHealth", player.HPNow); //saves HP to PlayerPref after POTION USEAGE
