@@ -26,12 +26,12 @@ public class DevScaleable : MonoBehaviour {
 					Vector3 tmp;
 					tmp = new Vector3();
 					if(xValue == 0F)
-						tmp.x = t.position.x;
+						tmp.x = t.localPosition.x;
 					else tmp.x = xValue;
-					tmp.z = t.position.z;
+					tmp.z = t.localPosition.z;
 					if(yValue != 0F)
 						tmp.y = yValue;
-					else tmp.y = t.position.y;
+					else tmp.y = t.localPosition.y;
 					t .localPosition = tmp;
 				}
 			}
