@@ -91,7 +91,7 @@ public class SkillBuff : MonoBehaviour
         GameObject particle = GameObject.Find(mWatchParticle.name + "(Clone)");
         if (particle != null)
         {
-            particle.transform.Translate(this.BonePoint(SkillList.ParticlePos.head), Space.World);
+            particle.transform.position = this.BonePoint(SkillList.ParticlePos.head);
         }
     }
     public void OnDestroy()
