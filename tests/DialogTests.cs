@@ -51,6 +51,8 @@ public class DialogTests : GameTest
 		DialogLoader loader = new GameObject("DialogLoader").AddComponent<DialogLoader>();
 		SequentialEventManager city = Dialog("CityDialog", DialogList.TextNode.TXT_Stadt_Dialog1, DialogList.TextNode.TXT_Stadt_Dialog2);
 		Set(loader, "cityDialog", city);
+		city.sEvent[1].GetComponent<SpokenText>().audioFile = "Stadt2"; // the second line spoken too
+		Resources.Register("SFX/Stadt2", new AudioClip());
 		loader.FillGameDialogs(gm);
 		TutButtons pick = new GameObject("Language").AddComponent<TutButtons>();
 		pick.buttonEvent = TutButtons.ButtonEvent.PickLanguage;
@@ -69,6 +71,7 @@ public class DialogTests : GameTest
 		Continue(city);
 		Engine.RunFrames(300);
 		Assert.StartsWith(second, Shown(city));
+		Assert.True(city.sEvent[1].GetComponent<AudioSource>().isPlaying);
 		Continue(city);
 		Assert.False(city.gameObject.activeSelf);
 

@@ -53,6 +53,7 @@ public class SpokenText : MonoBehaviour
             }
             else
                 audio.volume = 1;
+            this.audio.Play();
 
         }
     }
@@ -88,7 +89,7 @@ public class SpokenText : MonoBehaviour
         }
         this.targetLabel.gameObject.SetActive(true);
 
-        if (this.audioFile != string.Empty)
+        if (this.audioFile != string.Empty && this.audio != null)
         {
             this.audio.Play();
         }
