@@ -3,6 +3,7 @@ using UnityEngine;
 public class StayDead : MonoBehaviour {
 
 	Animation animation;
+	bool queued;
 	
 	// Use this for initialization
 	void Start () {
@@ -14,7 +15,11 @@ public class StayDead : MonoBehaviour {
 		try
 		{
 			animation["Dead"].layer = 2;
-			animation.PlayQueued("Dead",QueueMode.CompleteOthers);
+			if (!queued)
+			{
+				animation.PlayQueued("Dead",QueueMode.CompleteOthers);
+				queued = true;
+			}
 		}catch
 		{
 			
