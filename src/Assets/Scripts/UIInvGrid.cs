@@ -104,7 +104,7 @@ public class UIInvGrid : MonoBehaviour
       }
     }
 
-    if (tempList.Count > 0 && mFocusItem == null) 
+    if (tempList.Count > 0 && mFocusItem == null && !GameManager.Instance.FocusOnEnd) 
     {
       try
       {
@@ -194,7 +194,7 @@ public class UIInvGrid : MonoBehaviour
       tempList = SortList(tempList);
 
     Item result = null;
-    InvShowcase[] itemList1 = this.transform.GetComponentsInChildren<InvShowcase>();
+    InvShowcase[] itemList1 = sorted ? tempList.ConvertAll(t => t.GetComponent<InvShowcase>()).FindAll(s => s != null).ToArray() : this.transform.GetComponentsInChildren<InvShowcase>();
     bool found = false;
     bool foundNext = true;
 
