@@ -61,7 +61,7 @@ public class SkillOrganize : MonoBehaviour {
 			UISkillShouter skillShouter = GetComponent<UISkillShouter>();
 			if (skillShouter != null){
 				List<string> skillStrings = new List<string>();
-				foreach(SkillMin sm in lSkills){
+				foreach(SkillMin sm in lSkills ?? new SkillMin[0]){
 					if (sm.mlearned){
 						skillStrings.Add(sm.mAnimation);
 						
@@ -99,7 +99,7 @@ public class SkillOrganize : MonoBehaviour {
 			UISkillShouter skillShouter = GetComponent<UISkillShouter>();
 			if (skillShouter != null){
 				List<string> skillStrings = new List<string>();
-				foreach(SkillMin sm in lSkills){
+				foreach(SkillMin sm in lSkills ?? new SkillMin[0]){
 					if (sm.mlearned){
 						skillStrings.Add(sm.mAnimation);
 						
@@ -141,7 +141,7 @@ public class SkillOrganize : MonoBehaviour {
 			UISkillShouter skillShouter = GetComponent<UISkillShouter>();
 			if (skillShouter != null){
 				List<string> skillStrings = new List<string>();
-				foreach(SkillMin sm in lSkills){
+				foreach(SkillMin sm in lSkills ?? new SkillMin[0]){
 					if (sm.mlearned){
 						skillStrings.Add(sm.mAnimation);
 						
