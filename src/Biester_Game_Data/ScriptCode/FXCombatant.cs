@@ -69,14 +69,14 @@ public class FXCombatant : MonoBehaviour
 	private void Start() 
 	{
 		AudioSource[] sounds = GetComponents<AudioSource>();
-		sounds[0].clip = (AudioClip)Resources.Load("SFX/" + sAttack1, typeof(AudioClip));
-		sounds[1].clip = (AudioClip)Resources.Load("SFX/" + sAttack2, typeof(AudioClip));
-		sounds[2].clip = (AudioClip)Resources.Load("SFX/" + sCharge, typeof(AudioClip));
-		sounds[3].clip = (AudioClip)Resources.Load("SFX/" + sSpecial1, typeof(AudioClip));
-		sounds[4].clip = (AudioClip)Resources.Load("SFX/" + sSpecial2, typeof(AudioClip));
-		sounds[5].clip = (AudioClip)Resources.Load("SFX/" + sHit, typeof(AudioClip));
-		sounds[6].clip = (AudioClip)Resources.Load("SFX/" + sDie, typeof(AudioClip));
-		sounds[7].clip = (AudioClip)Resources.Load("SFX/" + sHit2, typeof(AudioClip));
+		if (sounds.Length > 0) sounds[0].clip = (AudioClip)Resources.Load("SFX/" + sAttack1, typeof(AudioClip));
+		if (sounds.Length > 1) sounds[1].clip = (AudioClip)Resources.Load("SFX/" + sAttack2, typeof(AudioClip));
+		if (sounds.Length > 2) sounds[2].clip = (AudioClip)Resources.Load("SFX/" + sCharge, typeof(AudioClip));
+		if (sounds.Length > 3) sounds[3].clip = (AudioClip)Resources.Load("SFX/" + sSpecial1, typeof(AudioClip));
+		if (sounds.Length > 4) sounds[4].clip = (AudioClip)Resources.Load("SFX/" + sSpecial2, typeof(AudioClip));
+		if (sounds.Length > 5) sounds[5].clip = (AudioClip)Resources.Load("SFX/" + sHit, typeof(AudioClip));
+		if (sounds.Length > 6) sounds[6].clip = (AudioClip)Resources.Load("SFX/" + sDie, typeof(AudioClip));
+		if (sounds.Length > 7) sounds[7].clip = (AudioClip)Resources.Load("SFX/" + sHit2, typeof(AudioClip));
 		attack1 = new FX((sounds.Length > 0) ? sounds[0] : null, null);
 		attack2 = new FX((sounds.Length > 1) ? sounds[1] : null, null);
 		charge = new FX((sounds.Length > 2) ? sounds[2] : null, null);
