@@ -29,6 +29,7 @@ public class Credits : MonoBehaviour
 
 	private void Awake()
 	{
+		Credits.instance = this;
 		loca = base.gameObject.AddComponent<MenuLoca>();
 	}
 
