@@ -552,6 +552,7 @@ public class Dungeon : MonoBehaviour {
 					manager.Scenario = Instantiate (GetRandomScenario ()) as GameObject;
 				} else {
 					DoNextEncounter (true);
+					return;
 				}
 
 				// Show pre-battle warning
@@ -578,6 +579,7 @@ public class Dungeon : MonoBehaviour {
 					manager.Scenario = Instantiate (GetRandomScenario ()) as GameObject;
 				} else {
 					DoNextEncounter (true);
+					return;
 				}
 
 				// Show pre-battle warning
@@ -604,6 +606,7 @@ public class Dungeon : MonoBehaviour {
 					manager.Scenario = Instantiate (GetRandomScenario ()) as GameObject;
 				} else {
 					DoNextEncounter (true);
+					return;
 				}
 
 				// Show pre-battle warning
@@ -630,6 +633,7 @@ public class Dungeon : MonoBehaviour {
 					manager.Scenario = Instantiate (GetRandomScenario ()) as GameObject;
 				} else {
 					DoNextEncounter (true);
+					return;
 				}
 
 				// Show pre-battle warning
@@ -656,6 +660,7 @@ public class Dungeon : MonoBehaviour {
 					manager.Scenario = Instantiate (GetRandomScenario ()) as GameObject;
 				} else {
 					DoNextEncounter (true);
+					return;
 				}
 
 				// Show pre-battle warning
@@ -682,6 +687,7 @@ public class Dungeon : MonoBehaviour {
 					manager.Scenario = Instantiate (GetRandomScenario ()) as GameObject;
 				} else {
 					DoNextEncounter (true);
+					return;
 				}
 
 				// Show pre-battle warning
@@ -708,6 +714,7 @@ public class Dungeon : MonoBehaviour {
 					manager.Scenario = Instantiate (GetRandomScenario ()) as GameObject;
 				} else {
 					DoNextEncounter (true);
+					return;
 				}
 
 				// Show pre-battle warning
@@ -734,6 +741,7 @@ public class Dungeon : MonoBehaviour {
 					manager.Scenario = Instantiate (GetRandomScenario ()) as GameObject;
 				} else {
 					DoNextEncounter (true);
+					return;
 				}
 
 				// Show pre-battle warning
@@ -760,6 +768,7 @@ public class Dungeon : MonoBehaviour {
 					manager.Scenario = Instantiate (GetRandomScenario ()) as GameObject;
 				} else {
 					DoNextEncounter (true);
+					return;
 				}
 
 				// Show pre-battle warning
