@@ -257,6 +257,14 @@ public class UIShopCenterAndUpdate : MonoBehaviour
 						gameObject.AddComponent<GUILoca>();
 					}
 					
+					if (mDesc.GetComponent<IlluminatedLabel>()!=null)
+					{
+						mDesc.GetComponent<IlluminatedLabel>().SetText("");
+					}
+					else
+					{
+						mDesc.text = "";
+					}
 					mTypVal.text = GetComponent<GUILoca>().Loca("Pet");
 					mButtonLeft.text = "Anleinen";
 					break;

@@ -238,6 +238,14 @@ public class UIShopShouter : MonoBehaviour
                 mTierVal.gameObject.SetActive(false);
                 mDescAttrib.gameObject.SetActive(false);
                 mDesc.gameObject.SetActive(true);
+                if (mDesc.GetComponent<IlluminatedLabel>() != null)
+                {
+                    mDesc.GetComponent<IlluminatedLabel>().SetText("");
+                }
+                else
+                {
+                    mDesc.text = "";
+                }
                 mTypVal.text = GetComponent<GUILoca>().Loca("Pet");
                 mButtonLeft.text = mGuiLoca.Loca("Anleinen");
                 break;

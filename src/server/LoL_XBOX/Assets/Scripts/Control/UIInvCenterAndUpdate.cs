@@ -311,6 +311,10 @@ public class UIInvCenterAndUpdate : MonoBehaviour
                             mTierVal.gameObject.SetActive(false);
                             mDescAttrib.gameObject.SetActive(false);
                             mDesc.gameObject.SetActive(true);
+                            if (mDesc.GetComponent<IlluminatedLabel>() != null)
+                                mDesc.GetComponent<IlluminatedLabel>().SetText("");
+                            else
+                                mDesc.text = "";
 
                             mTypVal.GetComponent<GuiLocaHandler>().mContent = GUILoca.GuiContent.EquipmentPet;
                             mTypVal.GetComponent<GuiLocaHandler>().ExtraUpdate();
