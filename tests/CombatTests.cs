@@ -240,6 +240,17 @@ public class CombatTests : GameTest
 	}
 
 	[Fact]
+	public void GoblinsVampireBlowHealsHalfOfWhatThePlayerLost()
+	{
+		Setup(50);
+		monster.autoHit.mVampirePercent = 50;
+		Until(() => player.HPNow < 80);
+		Assert.Equal(72, player.HPNow);
+		Assert.Equal(50 - 6 + 8 / 2, monster.HPNow);
+		AssertNoErrors();
+	}
+
+	[Fact]
 	public void MeleeCounterStrikesBackInsteadOfFlinching()
 	{
 		SkillMin skill = Skill(0, 0, typeof(BuffOnRecDmg));

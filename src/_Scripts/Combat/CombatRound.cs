@@ -514,7 +514,7 @@ public class CombatRound: MonoBehaviour
                                             if (fighterTwoSkills[round].mVampirePercent > 0)
                                             {
 
-                                                int vampiresteal = fighters[1].CalcDamage(bimbo.TakeDamageBuffCheck(fighterTwoSkills[round].mSkillType[0], fighters[0], fighters[1], bimbo.AttackBuffCheck(fighters[1], fighters[1].DealDiscreetDamage(fighterTwoSkills[round]))));
+                                                int vampiresteal = fighters[0].CalcDamage(bimbo.TakeDamageBuffCheck(fighterTwoSkills[round].mSkillType[0], fighters[0], fighters[1], bimbo.AttackBuffCheck(fighters[1], fighters[1].DealDiscreetDamage(fighterTwoSkills[round]))));
                                                 vampiresteal *= fighterTwoSkills[round].mVampirePercent;
                                                 vampiresteal /= 100;
 
@@ -710,7 +710,7 @@ public class CombatRound: MonoBehaviour
                                     if (fighterTwoSkills[round].mVampirePercent > 0)
                                     {
 
-                                        int vampiresteal = fighters[1].CalcDamage(bimbo.TakeDamageBuffCheck(fighterTwoSkills[round].mSkillType[0], fighters[0], fighters[1], bimbo.AttackBuffCheck(fighters[1], fighters[1].DealDiscreetDamage(fighterTwoSkills[round]))));
+                                        int vampiresteal = fighters[0].CalcDamage(bimbo.TakeDamageBuffCheck(fighterTwoSkills[round].mSkillType[0], fighters[0], fighters[1], bimbo.AttackBuffCheck(fighters[1], fighters[1].DealDiscreetDamage(fighterTwoSkills[round]))));
                                         vampiresteal *= fighterTwoSkills[round].mVampirePercent;
                                         vampiresteal /= 100;
 
