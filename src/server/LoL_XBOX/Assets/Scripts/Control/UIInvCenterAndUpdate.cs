@@ -320,6 +320,7 @@ public class UIInvCenterAndUpdate : MonoBehaviour
                             mTypVal.GetComponent<GuiLocaHandler>().ExtraUpdate();
 
                             mButtonLeft.text = loca.Loca("Anleinen");
+                            mButtonLeftEvent.buttonEvent = ButtonEventCall.ButtonEvent.GoEquipItem;
                             if (mGameManager.NewDungeon == null || mGameManager.LastMenuEqualsShop())
                             {
                                 mButtonRight.text = loca.Loca("Verkaufen");
