@@ -1453,13 +1453,7 @@ public class GameManager : MonoBehaviour {
 	
 	IEnumerator ActivateSettingsMenu()
 	{
-		if(!initMusic){
-			this.InitializeMusic();
-		}
-		this.SetEffectVolume();
-		if (!this.mainMenuMusic.isPlaying) {
-			this.mainMenuMusic.Play();
-		}
+		PlayMainMenuMusic();
 		activeMenu.gameObject.SetActive(true);
 		yield return null;
 	}
@@ -1882,6 +1876,11 @@ public class GameManager : MonoBehaviour {
 	}
 	public void MainMusicPlay() {
 		this.ResetDungeon();
+		this.PlayMainMenuMusic();
+	}
+	
+	// the main menu's music, the dungeon kept
+	void PlayMainMenuMusic() {
 		if(!initMusic){
 			this.InitializeMusic();
 		}
