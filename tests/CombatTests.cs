@@ -264,6 +264,29 @@ public class CombatTests : GameTest
 		AssertNoErrors();
 	}
 
+	// the player's buff reflects the goblin's magic blow, 10 as strength: 10 - 5, and 1; cursed, the goblin takes more with
+	// each blow after the first: its intelligence as magic or the blow's strength again, 10 - 5, and 1
+	[Theory]
+	[InlineData("mReflectMagicDamage", true, 100 - 6 * 6 - 6 * 6)]
+	[InlineData("mReturnMagicDmgPercent", false, 100 - 6 * 6 - 5 * 6)]
+	[InlineData("mReturnPhysDmgPercent", false, 100 - 6 * 6 - 5 * 6)]
+	public void BuffOnReceivedDamageStrikesWithItsOwnKind(string field, bool onPlayer, int goblinHp)
+	{
+		SkillMin skill = Skill(0, 0, typeof(BuffOnRecDmg));
+		skill.mBuff[0].mPositive = onPlayer;
+		BuffOnRecDmg buff = skill.mBuff[0].GetComponent<BuffOnRecDmg>();
+		System.Reflection.FieldInfo f = typeof(BuffOnRecDmg).GetField(field);
+		f.SetValue(buff, f.FieldType == typeof(bool) ? (object)true : 100);
+		buff.mReflectPercent = 100;
+		Setup(100, skill);
+		monster.autoHit.mSkillType[0] = SkillList.SkillType.magic;
+		monster.autoHit.mPhysicalPercent = 0;
+		monster.autoHit.mMagicalPercent = 100;
+		Until(() => gm.PrefightIsActive());
+		Assert.Equal(goblinHp, monster.HPNow);
+		AssertNoErrors();
+	}
+
 	[Fact]
 	public void DebugButtonsHealAndKill()
 	{

@@ -91,7 +91,7 @@ public class BuffOnRecDmg : MonoBehaviour {
         {
             if (pReceiver != null)
             {
-                pReceiver.TakeDamage(new int[] { pRawDmg[0] * mReturnPhysDmgPercent, 0, 0}, 0);
+                pReceiver.TakeDamage(new int[] { 0, GetComponent<SkillBuff>().GetTarget().totalIntelligence() * mReturnMagicDmgPercent / 100, 0 }, 0);
             }
         }
         if (mPhyDmgRedPercent > 0)
@@ -103,7 +103,7 @@ public class BuffOnRecDmg : MonoBehaviour {
         {
             if (pReceiver != null)
             {
-                pReceiver.TakeDamage(new int[] { 0, GetComponent<SkillBuff>().GetTarget().totalIntelligence() * mReturnMagicDmgPercent / 100, 0 }, 0);
+                pReceiver.TakeDamage(new int[] { pRawDmg[0] * mReturnPhysDmgPercent / 100, 0, 0 }, 0);
                 mStoredDamage = mStoredDamage + pRawDmg[0] + pRawDmg[1];
             }
         }
@@ -175,11 +175,11 @@ public class BuffOnRecDmg : MonoBehaviour {
             int[] temp;
             if (mReflectAsMagic)
             {
-                temp = new int[] { 0, (int)(pRawDmg[0] * (float)mReflectPercent / 100.0f), 0 };
+                temp = new int[] { 0, (int)(pRawDmg[1] * (float)mReflectPercent / 100.0f), 0 };
             }
             else
             {
-                temp = new int[] { (int)(pRawDmg[0] * (float)mReflectPercent / 100.0f), 0, 0 };
+                temp = new int[] { (int)(pRawDmg[1] * (float)mReflectPercent / 100.0f), 0, 0 };
             }
 
             pAttacker.TakeDamage(temp, this.mDelayAfterReflect);
