@@ -66,6 +66,7 @@ public class InventoryTests : GameTest
 		Widgets(shouter.mAttributeMarking, info);
 		Widgets(shouter, info);
 		shouter.mTypVal.gameObject.AddComponent<GUILoca>();
+		shouter.mTypVal.gameObject.AddComponent<GuiLocaHandler>();
 
 		GameObject noDiamonds = Child(root, "NoDiamonds");
 		noDiamonds.SetActive(false);
@@ -212,6 +213,23 @@ public class InventoryTests : GameTest
 		Assert.Equal(80, player.GetMaxHP());
 		Assert.Equal(gold, player.Gold);
 		Assert.Empty(Showcases);
+		AssertNoErrors();
+	}
+
+	[Fact]
+	public void LeashPetShownAfterAPotion()
+	{
+		Consumable potion = Item<Consumable>(GuiList.ItemType.potion, GuiList.Attrib.none, 0);
+		potion.mKindOfPotion = GUILoca.GuiContent.PotionHeal1;
+		potion.mAmountofConsumables = 2;
+		Pet pet = Item<Pet>(GuiList.ItemType.pet, GuiList.Attrib.Ausdauer, 1);
+		Open();
+		Focus(potion);
+		Focus(pet);
+		Assert.Equal("", Grid.GetComponent<UIInvShouter>().mDesc.text);
+		Tap("Left");
+		Assert.Same(pet, player.equipment.PetSlot);
+		Assert.Equal(2, potion.mAmountofConsumables);
 		AssertNoErrors();
 	}
 

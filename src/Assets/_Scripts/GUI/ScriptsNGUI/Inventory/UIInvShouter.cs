@@ -168,9 +168,16 @@ public class UIInvShouter : MonoBehaviour {
                             this.mTierVal.gameObject.SetActive(false);
                             this.mDescAttrib.gameObject.SetActive(false);
                             this.mDesc.gameObject.SetActive(true);
+                            if (this.mDesc.GetComponent<IlluminatedLabel>() != null) {
+                                this.mDesc.GetComponent<IlluminatedLabel>().SetText("");
+                            }
+                            else {
+                                mDesc.text = "";
+                            }
                             this.mTypVal.GetComponent<GuiLocaHandler>().mContent = GUILoca.GuiContent.EquipmentPet;
                             this.mTypVal.GetComponent<GuiLocaHandler>().ExtraUpdate();
                             mButtonLeft.text = loca.Loca("Anleinen");
+                            buttonEventCallLeft.buttonEvent = ButtonEventCall.ButtonEvent.GoEquipItem;
                             if (mGameManager.NewDungeon == null || mGameManager.LastMenuEqualsShop()) {
                                 mButtonRight.text = loca.Loca("Verkaufen");
                                 buttonEventCallRight.buttonEvent = ButtonEventCall.ButtonEvent.InvSellItem;
